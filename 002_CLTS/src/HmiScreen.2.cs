@@ -270,7 +270,7 @@ namespace CLTS
 			if(initIn.IL_STATUS[i] == "L")		// 인터락 설정 상태이면 해제
 			{
 				onoff.LOCK_CODE = "R";
-				OnOffTcEdit(i, 2, 0);
+				if(OnOffTcEdit(i, 2, 0) == 0) return;	// 거부되면 OnOffTcEdit의 메세지를 남긴다
 				log.EventMsg(initIn.IL_EQP_CD[i] + " 파일러 인터락 해제 요청되었습니다");
 				msgSet(Common.EventMsg1,"L");
 				return;
@@ -278,7 +278,7 @@ namespace CLTS
 			else if(initIn.IL_STATUS[i] == "R")	// 인터락 해제 상태이면 설정
 			{
 				onoff.LOCK_CODE = "L";
-				OnOffTcEdit(i, 1, 0);
+				if(OnOffTcEdit(i, 1, 0) == 0) return;	// 거부되면 OnOffTcEdit의 메세지를 남긴다
 				log.EventMsg(initIn.IL_EQP_CD[i] + " 파일러 인터락 설정 요청되었습니다");
 				msgSet(Common.EventMsg1,"L");
 				return;
@@ -308,7 +308,7 @@ namespace CLTS
 			if(initIn.IL_STATUS[i] == "L")		// 인터락 설정 상태이면 해제
 			{
 				onoff.LOCK_CODE = "R";
-				OnOffTcEdit(i, 2, 1);
+				if(OnOffTcEdit(i, 2, 1) == 0) return;	// 거부되면 OnOffTcEdit의 메세지를 남긴다
 				log.EventMsg(initIn.IL_EQP_CD[i] + " 디파일러 인터락 해제 요청되었습니다");
 				msgSet(Common.EventMsg1,"L");
 				return;
@@ -316,7 +316,7 @@ namespace CLTS
 			else if(initIn.IL_STATUS[i] == "R")	// 인터락 해제 상태이면 설정
 			{
 				onoff.LOCK_CODE = "L";
-				OnOffTcEdit(i, 1, 1);
+				if(OnOffTcEdit(i, 1, 1) == 0) return;	// 거부되면 OnOffTcEdit의 메세지를 남긴다
 				log.EventMsg(initIn.IL_EQP_CD[i] + " 디파일러 인터락 설정 요청되었습니다");
 				msgSet(Common.EventMsg1,"L");
 				return;
@@ -360,14 +360,14 @@ namespace CLTS
 			// inside the zone it always asks to set, outside it always asks to release.
 			if(inCheck == 1)	// 레일아래 존재시 설정요청
 			{
-				OnOffTcEdit(i, 1, 1);
+				if(OnOffTcEdit(i, 1, 1) == 0) return;	// 거부되면 OnOffTcEdit의 메세지를 남긴다
 				log.EventMsg(btn_IL_Sca.Text + " 핸드스카핑장 인터락 설정 요청되었습니다");
 				msgSet(Common.EventMsg1,"L");
 				return;
 			}
 			else	// 레일바깥이면 해제요청 
 			{
-				OnOffTcEdit(i, 2, 1);
+				if(OnOffTcEdit(i, 2, 1) == 0) return;	// 거부되면 OnOffTcEdit의 메세지를 남긴다
 				log.EventMsg(btn_IL_Sca.Text + " 핸드스카핑장 인터락 해제 요청되었습니다");
 				msgSet(Common.EventMsg1,"L");
 				return;
@@ -708,7 +708,12 @@ namespace CLTS
 
 		public void TcStopTcEdit(string bgy_no)
 		{
-			
+			tcstop.strHeader = Common.strSndHeader9;				// 헤       더
+			tcstop.strRiseDate = DateToString();					// 발 생 일 시(DATE)
+			tcstop.strRiseTime = TimeToString();					// 발 생 일 시(TIME)
+			tcstop.strSystem = "I";								// 시   스   템
+			tcstop.EQP_CD = strCraneNo;							// 설비코드
+			tcstop.TR_EQP_CD = bgy_no;							// 대차코드
 		}
 		public void StatRcvTcEdit(string strMsg)
 		{

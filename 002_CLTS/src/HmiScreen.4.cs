@@ -634,6 +634,7 @@ namespace CLTS
             intDyPort2 = System.Convert.ToInt32(initIn.GW_DY2_PORT);
             intDzPort2 = System.Convert.ToInt32(initIn.GW_DZ2_PORT);
             intLoadCellPort = System.Convert.ToInt32(initIn.GW_DIO_PORT);
+            Common.bLoadCellUsed = (intLoadCellPort != 0);
             strPlcIP = initIn.GW_HEIGHT_PLC_IP;
             intPlcPort = System.Convert.ToInt32(initIn.GW_HEIGHT_PLC_PORT);
             strCraneNo = initIn.CR_NAME;

@@ -701,6 +701,7 @@ namespace CLTS
                 lblSheave2.Text = "S/B 정지";
                 lblSheave2.BackColor = System.Drawing.Color.LightGreen;
             }
+            Common.strTongKey = SbPlc.tong_key.Substring(3, 1);  // WorkBeep 자동 권상/권하용 (0 풀림, 1 잠김)
             if (SbPlc.tong_key.Substring(3, 1) == "0")
             {
                 lblTongKey.Text = "통키풀림";

@@ -346,6 +346,7 @@ namespace CLTS
 						{
 							// Tons to kilograms: "02.000" gives 2.0 * 1000 = 2000.
 							Common.intWeight = Convert.ToInt32(Convert.ToDouble(strMsg)*1000);
+							Common.dblLoadCell = Common.intWeight;	// WorkBeep 중량 비교용 (kg)
 						}
 						// Resetting the counter marks a fresh weight reading.
 						Common.intLoadRcvCnt = 0;

@@ -349,12 +349,11 @@ namespace CLTS
 
 			try
 			{
-				// A read shorter than requested throws away the partial buffer, so a message split
-				// across short reads is lost rather than reassembled.
+				// A read shorter than requested is kept, and the next read asks for the rest.
 				if(intReadSize < intRcvSize)
 				{
-					strRcvBuf		= "";
-					intRcvSize		= 30;
+					strRcvBuf		+= strRcvMsg;
+					intRcvSize		-= intReadSize;
 					return;
 				}
 
@@ -387,10 +386,11 @@ namespace CLTS
 				// when the encoding uses one byte per character.
 				intBufLen = bytRcvTot.Length - intStartPos;
 
+				// 헤더가 다 오지 않았으면 헤더부터 남기고 나머지를 요구한다.
 				if(intBufLen < 30)
 				{
-					strRcvBuf = "";
-					intRcvSize = 30;
+					strRcvBuf = strRcvBuf.Substring(intStartPos);
+					intRcvSize = 30 - intBufLen;
 					return;
 				}
 
