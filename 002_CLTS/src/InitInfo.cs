@@ -16,7 +16,7 @@ namespace CLTS
         /// <summary>
         /// radio.ini 경로 (실행파일 폴더)
         /// </summary>
-        public string strIniFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "radio.ini");
+        private string strIniFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "radio.ini");
 
         // 크레인 정보 [CRANE]
         public string CR_NAME;

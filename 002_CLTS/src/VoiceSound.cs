@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Media;
+using System.Threading;
 
 namespace CLTS
 {
@@ -15,14 +16,18 @@ namespace CLTS
         public void VoiceOutPut(int intNo)
         {
             string strFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sound", string.Format("Voice{0:00}.wav", intNo));
-            try
+            // 자체 스레드에서 재생: 출력장치가 없으면 재생이 끝나지 않아도 스레드풀을 막지 않는다
+            new Thread(() =>
             {
-                new SoundPlayer(strFile).Play();
-            }
-            catch (Exception ex)
-            {
-                log.LogErrorWrite(TASK, "음성 출력 실패 [" + strFile + "] " + ex.Message);
-            }
+                try
+                {
+                    new SoundPlayer(strFile).PlaySync();
+                }
+                catch (Exception ex)
+                {
+                    log.LogErrorWrite(TASK, "음성 출력 실패 [" + strFile + "] " + ex.Message);
+                }
+            }) { IsBackground = true }.Start();
         }
     }
 }
