@@ -8,11 +8,11 @@ namespace CLTS
     /// <summary>
     /// Client for the Dy laser distance sensor (same gateway and line format as DxPort): one
     /// background thread connects with retries, then a reader thread parses newline-terminated
-    /// readings into Common.intDY.
+    /// readings into Common.intDY. DyPort2 reuses it for the second laser.
     /// </summary>
     public class DyPort
     {
-        private const string TASK = "Dy";
+        protected string TASK = "Dy";
 
         private const int CONSTRCVSIZE = 100;
         Socket socket;
@@ -47,7 +47,7 @@ namespace CLTS
             }
             catch (System.Exception e)
             {
-                strLogMsg = "Dy 통신 스레드 시작 Exception Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
+                strLogMsg = TASK + " 통신 스레드 시작 Exception Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
                 return false;
             }
@@ -65,9 +65,9 @@ namespace CLTS
                 {
                     socket.Close();
                 }
-                strLogMsg = "Dy 소켓 종료!!";
+                strLogMsg = TASK + " 소켓 종료!!";
                 log.LogWrite(TASK, strLogMsg);
-                Common.bDyStat = false;
+                SetStat(false);
                 m_Connecting = false;
                 m_isRunning = false;
                 // Raises the link-lost alarm; the connect path raises 2016 when the link returns.
@@ -75,7 +75,7 @@ namespace CLTS
             }
             catch (System.Exception e)
             {
-                strLogMsg = "Dy 통신 Socket 종료 Exception Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
+                strLogMsg = TASK + " 통신 Socket 종료 Exception Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
             }
             return true;
@@ -107,7 +107,7 @@ namespace CLTS
                     strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort.ToString() + "] 서버 접속 성공";
                     log.LogWrite(TASK, strLogMsg);
                     log.AlarmMsg("2016");
-                    Common.bDyStat = true;
+                    SetStat(true);
 
                     Thread thRead = new Thread(new ThreadStart(DyRecv));
                     thRead.IsBackground = true;
@@ -119,7 +119,7 @@ namespace CLTS
                 {
                     strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort.ToString() + "] 서버 접속 실패 Message[" + e.Message + "]";
                     log.LogErrorWrite(TASK, strLogMsg);
-                    Common.bDyStat = false;
+                    SetStat(false);
                     Thread.Sleep(1000);
                 }
             }
@@ -166,7 +166,7 @@ namespace CLTS
                     }
                     if (bOverflow)
                     {
-                        strLogMsg = "Dy수신 길이 초과 Message [ Size(>" + PacketBuf.Length.ToString() + ") ] ";
+                        strLogMsg = TASK + "수신 길이 초과 Message [ Size(>" + PacketBuf.Length.ToString() + ") ] ";
                         log.LogErrorWrite(TASK, strLogMsg);
                         continue;
                     }
@@ -175,10 +175,10 @@ namespace CLTS
                     LogSend(Offset.ToString() + " : " + strRcvMsg);
 
                     // A reading must contain '.' after its first character; otherwise it is only
-                    // logged and the last good intDY stays in place.
+                    // logged and the last good position stays in place.
                     if (strRcvMsg.IndexOf(".") < 1)
                     {
-                        strLogMsg = "Dy수신 포멧 에러 Message [ Size(" + Offset.ToString() + "):(" + strRcvMsg + ") ] ";
+                        strLogMsg = TASK + "수신 포멧 에러 Message [ Size(" + Offset.ToString() + "):(" + strRcvMsg + ") ] ";
                         log.LogErrorWrite(TASK, strLogMsg);
                     }
                     else
@@ -187,29 +187,14 @@ namespace CLTS
                         strRcvMsg = System.Text.RegularExpressions.Regex.Replace(strRcvMsg, @"\D", "");
                         lock (this)
                         {
-                            Common.intDY = Convert.ToInt32(strRcvMsg);
-
-                            //   minus 좌표 일때                   보정 좌표
-                            if (Common.strLaserYDir.Equals("-"))
-                            {
-                                Common.intDY = Common.intMaxDY - Common.intDY;
-                                Common.intDY = Common.intDY + Common.intLaserYRevision1;
-                            }
-                            else
-                            {
-                                Common.intDY = Common.intDY + Common.intLaserYRevision1;
-                            }
+                            SetPosition(Convert.ToInt32(strRcvMsg));
                         }
-
-                        // Resetting the counter after a good reading signals that data is still
-                        // arriving.
-                        Common.intDyRcvCnt = 0;
                     }
                 }
             }
             catch (System.Net.Sockets.SocketException e)
             {
-                strLogMsg = "Dy수신 SocketException Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
+                strLogMsg = TASK + "수신 SocketException Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
                 SocketClose();
                 System.Threading.Thread.Sleep(CONSTRCVSIZE);
@@ -217,7 +202,7 @@ namespace CLTS
             }
             catch (System.IO.IOException e)
             {
-                strLogMsg = "Dy수신 IOException Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
+                strLogMsg = TASK + "수신 IOException Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
                 SocketClose();
                 System.Threading.Thread.Sleep(CONSTRCVSIZE);
@@ -225,9 +210,33 @@ namespace CLTS
             }
             catch (System.Exception e)
             {
-                strLogMsg = "Dy수신 Exception Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
+                strLogMsg = TASK + "수신 Exception Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
             }
+        }
+
+        protected virtual void SetStat(bool bStat)
+        {
+            Common.bDyStat = bStat;
+        }
+
+        protected virtual void SetPosition(int intValue)
+        {
+            Common.intDY = intValue;
+
+            //   minus 좌표 일때                   보정 좌표
+            if (Common.strLaserYDir.Equals("-"))
+            {
+                Common.intDY = Common.intMaxDY - Common.intDY;
+                Common.intDY = Common.intDY + Common.intLaserYRevision1;
+            }
+            else
+            {
+                Common.intDY = Common.intDY + Common.intLaserYRevision1;
+            }
+
+            // Resetting the counter after a good reading signals that data is still arriving.
+            Common.intDyRcvCnt = 0;
         }
 
         private int intRcvSize = 128;
