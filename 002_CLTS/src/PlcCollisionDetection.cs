@@ -213,8 +213,6 @@ namespace CLTS
             {
                 strLogMsg = "PLC CD수신 SocketException Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
-                // 프로그램 종료 중(스레드 중단)에는 재접속하지 않는다
-                if (Environment.HasShutdownStarted) return;
                 SocketClose();
                 System.Threading.Thread.Sleep(CONSTRCVSIZE);
                 SocketConn();
@@ -223,8 +221,6 @@ namespace CLTS
             {
                 strLogMsg = "PLC CD수신 IOException Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
-                // 프로그램 종료 중(스레드 중단)에는 재접속하지 않는다
-                if (Environment.HasShutdownStarted) return;
                 SocketClose();
                 System.Threading.Thread.Sleep(CONSTRCVSIZE);
                 SocketConn();
