@@ -198,6 +198,24 @@ public class SensorPlcTests
     }
 
     [Fact]
+    public void DxLoadCellAndDzLinksComeBackWhenTheGatewayClosesAndListensAgain()
+    {
+        screen.Dx.Stop();
+        screen.LoadCell.Stop();
+        screen.Dz.Stop();
+        Screen.WaitFor(() => !Common.bDxStat && !Common.bLoadStat && !Common.bDzStat, "DX, load cell and DZ links down");
+        Common.intDzRcvCnt = 7;     // a long outage: the DZ watchdog has run out
+        screen.Dx.Restart();
+        screen.LoadCell.Restart();
+        screen.Dz.Restart();
+        Common.intDX = -1;
+        screen.Dx.Send("1.234\n");      // the first use of Stream accepts the new connection
+        screen.LoadCell.Send("03.210" + ETX + "T");
+        ReadDz(screen.Dz);              // the height polls start again
+        Screen.WaitFor(() => Common.bDxStat && Common.bLoadStat && Common.intDX != -1 && Common.intWeight == 3210, "a reading on each new link");
+    }
+
+    [Fact]
     public void LoadCellFrameEndsAtTForTwoGrabsAtStxForOneAndNeedsEtxAtByte6()
     {
         int grabs = Common.intGrabNum;

@@ -223,6 +223,8 @@ namespace CLTS
                     while (true)
                     {
                         Cnt = socket.Receive(cData, 1, SocketFlags.None);
+                        // 0 bytes means the peer closed the link: the catch below closes and reconnects.
+                        if (Cnt <= 0) throw new SocketException((int)SocketError.ConnectionReset);
                         Buffer.BlockCopy(cData, 0, PacketBuf, Offset, Cnt);
                         // The newline itself is left out of the message, because Offset is not
                         // advanced past it.

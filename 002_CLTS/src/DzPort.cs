@@ -207,6 +207,8 @@ namespace CLTS
 					strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort + "] 서버 접속 성공";
 					log.LogWrite(TASK, strLogMsg); 
 					log.AlarmMsg("2016");
+					// timer1 keeps bDzStat (and its polls) only while this watchdog is fresh
+					Common.intDzRcvCnt = 0;
 					Common.bDzStat = true;
 					// The receive loop runs on its own thread, so the connect thread can end once
 					// connected.
@@ -258,10 +260,10 @@ namespace CLTS
 					log.LogErrorWrite(TASK, strLogMsg);
 					HmiSend(strLogMsg);
 					SocketClose();
-					// The pause before reconnecting reuses CONSTRCVSIZE as 100 ms. SocketConn then
-					// blocks the caller until the sensor is reachable again.
+					// The pause before reconnecting reuses CONSTRCVSIZE as 100 ms. SocketConn runs on
+					// its own thread, so the caller (the screen's timer) does not wait for the sensor.
 					Thread.Sleep(CONSTRCVSIZE);
-					SocketConn();
+					new Thread(SocketConn) { IsBackground = true }.Start();
 				}
 			}
 			return false;
@@ -289,6 +291,8 @@ namespace CLTS
 					while(true)			
 					{			
 						receiveSize = socket.Receive(tmpReceive, 1, SocketFlags.None);			
+						// 0 bytes means the peer closed the link: the catch below closes and reconnects.
+						if (receiveSize <= 0) throw new SocketException((int)SocketError.ConnectionReset);
 						Buffer.BlockCopy(tmpReceive, 0, bytReceive, totalReceiveSize, receiveSize);			
 						// A frame longer than 128 bytes without an 0x02 overruns bytReceive and
 						// throws in BlockCopy. That exception lands in the general catch, which

@@ -187,8 +187,8 @@ namespace CLTS
 
 
         /// <summary>
-        /// Sends raw Encoding.Default bytes. On failure it reports to the HMI and reconnects on the
-        /// caller's thread.
+        /// Sends raw Encoding.Default bytes. On failure it reports to the HMI and reconnects on a
+        /// background thread.
         /// </summary>
         public bool SocketSend(string sndMsg)
         {
@@ -215,7 +215,7 @@ namespace CLTS
                     HmiSend(strLogMsg);
                     SocketClose();
                     System.Threading.Thread.Sleep(CONSTRCVSIZE);
-                    SocketConn();
+                    new Thread(SocketConn) { IsBackground = true }.Start();
                 }
             }
             return false;
@@ -240,6 +240,8 @@ namespace CLTS
                     while (true)
                     {
                         Cnt = socket.Receive(cData, 1, SocketFlags.None);
+                        // 0 bytes means the peer closed the link: the catch below closes and reconnects.
+                        if (Cnt <= 0) throw new SocketException((int)SocketError.ConnectionReset);
                         Buffer.BlockCopy(cData, 0, PacketBuf, Offset, Cnt);
                         // Convert.ToChar gives a char, which is compared with the value 2 as a
                         // number.

@@ -269,9 +269,8 @@ namespace CLTS
 					SocketClose();
 					// CONSTRCVSIZE is reused as a 100 ms pause before reconnecting.
 					Thread.Sleep(CONSTRCVSIZE);
-					// Reconnects on the sending thread, so SocketSend blocks until the device is
-					// reachable again.
-					SocketConn();
+					// Reconnects on a background thread, so SocketSend does not wait for the device.
+					new Thread(SocketConn) { IsBackground = true }.Start();
 				}
 			}
 			return false;
@@ -303,6 +302,8 @@ namespace CLTS
 						// Reads one byte at a time so the terminator byte is seen exactly where it
 						// arrives.
 						rcvTerm = socket.Receive(waitdata, 1, SocketFlags.None);        // 한 Byte 씩 수신시킨다							
+						// 0 bytes means the peer closed the link: the catch below closes and reconnects.
+						if (rcvTerm <= 0) throw new SocketException((int)SocketError.ConnectionReset);
 
 						System.Buffer.BlockCopy(waitdata, 0, bytRcvData, rcvSize, rcvTerm);
 

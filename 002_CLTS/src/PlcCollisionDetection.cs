@@ -160,10 +160,10 @@ namespace CLTS
                 {
                     strLogMsg = "PLC CD송신 Exception Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                     log.LogErrorWrite(TASK, strLogMsg);
-                    // A failed write reconnects on the caller's thread.
+                    // A failed write reconnects on a background thread.
                     SocketClose();
                     System.Threading.Thread.Sleep(CONSTRCVSIZE);
-                    SocketConn();
+                    new Thread(SocketConn) { IsBackground = true }.Start();
                 }
             }
             return false;

@@ -243,11 +243,10 @@ namespace CLTS
                 {
                     strLogMsg = "PLC송신 Exception Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                     log.LogErrorWrite(TASK, strLogMsg);
-                    // A failed write triggers a reconnect on the caller's thread, and that call
-                    // blocks until the PLC accepts again.
+                    // A failed write triggers a reconnect on a background thread.
                     SocketClose();
                     System.Threading.Thread.Sleep(CONSTRCVSIZE);
-                    SocketConn();
+                    new Thread(SocketConn) { IsBackground = true }.Start();
                 }
             }
             return false;

@@ -253,7 +253,7 @@ namespace CLTS
 					HmiSend(strLogMsg);
 					SocketClose();
 					Thread.Sleep(CONSTRCVSIZE);
-					SocketConn();
+					new Thread(SocketConn) { IsBackground = true }.Start();
 				}
 			}
 			return false;
