@@ -55,7 +55,8 @@ public class SettingsScreenTests
             Assert.Equal("L", init.IL_STATUS[1]);
             Assert.Equal("54000", init.CROSS_CRD_END[1]);
             Assert.Null(init.FORWARD_CRD_OFFSET[2]);
-            Assert.Equal(DateTime.Now.ToString("yyyyMMdd"), init.strDate);
+            DateTime dtKorea = DateTime.UtcNow.AddHours(9);     // the yard host's time, whatever this machine's zone
+            Assert.InRange(DateTime.ParseExact(init.strDate + init.strTime, "yyyyMMddHHmmss", null), dtKorea.AddSeconds(-5), dtKorea);
 
             File.WriteAllText(IniPath, Screen.Ini().Replace("GW_PLC_CD_PORT=", "X="));
             Assert.False(new InitInfo().Req_InitInfo("test"));

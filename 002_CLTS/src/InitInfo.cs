@@ -171,7 +171,8 @@ namespace CLTS
                 CROSS_CRD_START = strCs; CROSS_CRD_END = strCe; CROSS_CRD_OFFSET = strCo;
                 FORWARD_CRD_START = strFs; FORWARD_CRD_END = strFe; FORWARD_CRD_OFFSET = strFo;
 
-                DateTime dtNow = DateTime.Now;
+                // 야드 호스트처럼 한국 시각(UTC+9)으로 준다; TimeSet이 9시간을 빼서 UTC로 설정한다.
+                DateTime dtNow = DateTime.UtcNow.AddHours(9);
                 strDate = dtNow.ToString("yyyyMMdd");
                 strTime = dtNow.ToString("HHmmss");
 
