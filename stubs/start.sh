@@ -4,6 +4,8 @@
 #   echo "x 15000" > /tmp/clts-stubs.in      (their output: /tmp/clts-stubs.log)
 set -e
 cd "$(dirname "$0")/.."
+# No sound card: voice prompts go to the null device of stubs/alsa-null.conf
+[ -e /dev/snd ] || export ALSA_CONFIG_PATH="$PWD/stubs/alsa-null.conf"
 for project in stubs/Stubs.csproj 002_CLTS/CLTS.csproj; do
     dotnet build "$project" -nologo -v q > /tmp/clts-build.log || { cat /tmp/clts-build.log; exit 1; }
 done
