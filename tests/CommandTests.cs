@@ -24,14 +24,14 @@ public class CommandTests
     /// DX (29800, 30300), DY (9800, 10300), DY2 (19800, 20300); put window DX (39800, 40300),
     /// DY (11800, 12300), DY2 (21800, 22300); both grabs in use.
     /// </summary>
-    void Order(string opTp, string upLoc)
+    void Order(string opTp, string upLoc, string downLoc = "B020202020")
     {
         screen.Do(() => screen.Get<Label>("lbl_NOW_JOB_UP").Text = "");
         screen.Yard.Send(Screen.Frame<TcRcvJisi>("YPPCS01", "J", "EQP_CD=PCRN01", "OP_TP=" + opTp, "SCHE_CD=SCH00001",
             "CR_OP_INDI_ID=ORDER0000000000001", "CR_INDI_T_SHT=1", "GRAB_USE_CLS=B", "MATL_NO=SLAB000001",
             "UP_LOAD_LOC=" + upLoc, "UP_DAN=01", "UP_CVRING_ALW=30000", "UP_CVRING_ALW_MAX=300", "UP_CVRING_ALW_MIN=200",
             "UP_CSW_ALW1=10000", "UP_CSW_ALW2=20000", "UP_CSW_ALW_MAX=300", "UP_CSW_ALW_MIN=200",
-            "DOWN_LOAD_LOC=B020202020", "DOWN_DAN=02", "DOWN_CVRING_ALW=40000", "DOWN_CVRING_ALW_MAX=300",
+            "DOWN_LOAD_LOC=" + downLoc, "DOWN_DAN=02", "DOWN_CVRING_ALW=40000", "DOWN_CVRING_ALW_MAX=300",
             "DOWN_CVRING_ALW_MIN=200", "DOWN_CSW_ALW1=12000", "DOWN_CSW_ALW2=22000", "DOWN_CSW_ALW_MAX=300", "DOWN_CSW_ALW_MIN=200"));
         Screen.WaitFor(() => screen.Text("lbl_NOW_JOB_UP") == upLoc, "the work order on the screen");
     }
@@ -140,18 +140,63 @@ public class CommandTests
             screen.Get<Label>("lbl_IL_" + name).BackColor = Color.White;
             screen.Get<Button>("btn_IL_" + name).PerformClick();
         });
+        screen.Get<InitInfo>("initIn").IL_STATUS[0] = "L";   // DAPU0101 set
         screen.Get<InitInfo>("initIn").IL_STATUS[1] = "R";   // DAPU0201 released
         screen.Yard.Drain();
         click("Sca");
         Assert.EndsWith("초기정보에 핸드스카핑 인터락 구간이 없습니다", Msg);
         Order("1", "DAPU0201AA");                            // a pick at the piler
         click("Car");
-        Assert.Contains("인터락 설정 헤더 오류입니다", Msg);
-        click("Pick");
-        string frame = screen.Yard.ReadYard("YPPCR08");   // the first one: the refused buttons sent nothing
+        string frame = screen.Yard.ReadYard("YPPCR08");   // the first one: the refused button sent nothing
         Assert.Equal("0017", frame.Substring(26, 4));
+        Assert.Equal("PCRN01" + "DAPU0101  " + "R", frame.Substring(70));
+        Assert.EndsWith("DAPU0101 디파일러 인터락 해제 요청되었습니다", Msg);
+        click("Pick");
+        frame = screen.Yard.ReadYard("YPPCR08");
         Assert.Equal("PCRN01" + "DAPU0201  " + "L", frame.Substring(70));
         Assert.EndsWith("DAPU0201 파일러 인터락 설정 요청되었습니다", Msg);
+    }
+
+    [Fact]
+    public void InterlockLabelsShowThePilerOnPickAndTheDePilerOnCar()
+    {
+        var init = screen.Get<InitInfo>("initIn");
+        try
+        {
+            init.IL_STATUS[0] = "R";     // DAPU0101, the de-piler
+            init.IL_STATUS[1] = "L";     // DAPU0201, the piler
+            screen.Call("CraneInfoSet");
+            Assert.Equal(new[] { "설정", "해제" }, new[] { screen.Text("lbl_IL_Pick"), screen.Text("lbl_IL_Car") });
+
+            // a put order shows the interlock of the machine it puts down at
+            init.IL_STATUS[0] = "L";
+            screen.Do(() => screen.Get<Label>("lbl_IL_Car").Text = "");
+            Order("2", "DAPU0201AA", "DAPU0101BB");
+            Assert.Equal("설정", screen.Text("lbl_IL_Car"));
+            Assert.Equal(Color.LawnGreen, screen.Get<Label>("lbl_IL_Car").BackColor);
+        }
+        finally { screen.Call("Req_Init_Info"); }
+    }
+
+    [Fact]
+    public void TongKeyOpeningAtThePickPointGivesTheHeightThatRaisingIsMeasuredFrom()
+    {
+        Order("1", "A060606060");
+        Common.intDX = 30000; Common.intDY = 10000; Common.intDY2 = 20000;
+        screen.Yard.Drain();
+        bool loadCell = Common.bLoadCellUsed;
+        screen.Do(() =>     // one UI step, so that timer1 does not run between
+        {
+            Common.strTongMode = "A"; Common.bDzStat = true; Common.bPickPutUsed = false; Common.bLoadCellUsed = false;
+            Common.intDZ = 1000; Common.strTongKey = "1";
+            screen.Form.WorkBeep();
+            Common.strTongKey = "0";        // the key opens at 1000
+            screen.Form.WorkBeep();
+            Common.intDZ = 1201;            // more than intTongPickDz (200) above it
+            screen.Form.WorkBeep();
+            Common.strTongMode = "M"; Common.bLoadCellUsed = loadCell;
+        });
+        Assert.Equal("01201", screen.Yard.ReadYard("YPPCR01").Substring(137, 5));
     }
 
     [Fact]

@@ -83,6 +83,12 @@ public class Peer
         }
     }
 
+    /// <summary>Forgets the current connection, left as it is: the next use of Stream accepts a new one.</summary>
+    public void Drop() { client = null; }
+
+    /// <summary>True when CLTS has opened a connection that is not accepted yet.</summary>
+    public bool Pending { get { return listener.Pending(); } }
+
     /// <summary>Drops the link and stops listening: the peer is down.</summary>
     public void Stop()
     {

@@ -216,6 +216,50 @@ public class SensorPlcTests
     }
 
     [Fact]
+    public void ABadReadingClosesTheSensorLinkAndItComesBackForTheNextOne()
+    {
+        int dz2 = Common.intDZ2;
+        try
+        {
+            screen.Dx.Send("a.b\n");                                                   // no digits
+            screen.Dz.Send(STX + "010000101C0000" + "0000XYZW" + ETX + "x" + STX);      // not hex
+            screen.Dz2.Send(STX + "010000101C0000" + "0000XYZW" + ETX + "x" + STX);
+            screen.LoadCell.Send("ab.cde" + ETX + "T");                                 // not a number
+            foreach (Peer peer in new[] { screen.Dx, screen.Dz, screen.Dz2, screen.LoadCell }) peer.Drop();
+            Common.intDX = -1;
+            Common.intDZ2 = -1;
+            screen.Dx.Send("1.234\n");      // the first use of Stream accepts the new connection
+            screen.Dz2.Send(STX + "010000101C0000" + "00000064" + ETX + "x" + STX);
+            screen.LoadCell.Send("03.456" + ETX + "T");
+            ReadDz(screen.Dz);              // the height polls go to the new link
+            Screen.WaitFor(() => Common.intDX != -1 && Common.intDZ2 != -1 && Common.intWeight == 3456, "a reading on each new link");
+        }
+        finally { Common.intDZ2 = dz2; }
+    }
+
+    [Fact]
+    public void StoppedLinksStayClosedAndStartAgain()
+    {
+        var links = new[] { Tuple.Create("GxSs", screen.Dx), Tuple.Create("GzSs", screen.Dz), Tuple.Create("GzSs2", screen.Dz2),
+            Tuple.Create("Glss", screen.LoadCell), Tuple.Create("PlcSs", screen.Plc), Tuple.Create("SerSs", screen.Yard) };
+        Func<string, string, object[], object> call = (field, method, args) =>
+        {
+            object port = screen.Get<object>(field);
+            return port.GetType().GetMethod(method, args.Select(a => a.GetType()).ToArray()).Invoke(port, args);
+        };
+        foreach (var link in links) call(link.Item1, "Stop", new object[0]);
+        System.Threading.Thread.Sleep(1500);     // a reader that reconnects does so within 100 ms
+        foreach (var link in links) Assert.False(link.Item2.Pending, link.Item1 + " connected again after Stop");
+        foreach (var link in links)
+        {
+            Assert.True((bool)call(link.Item1, "Start", new object[] { "127.0.0.1", link.Item2.Port }), link.Item1 + " refused Start");
+            link.Item2.Drop();
+            try { Assert.NotNull(link.Item2.Stream); } catch (Exception e) { throw new Exception(link.Item1 + ": " + e.Message); }
+        }
+        Screen.WaitFor(() => Common.bTcpStat && Common.bSbPlcStat && Common.bLoadStat, "links up");
+    }
+
+    [Fact]
     public void LoadCellFrameEndsAtTForTwoGrabsAtStxForOneAndNeedsEtxAtByte6()
     {
         int grabs = Common.intGrabNum;

@@ -22,6 +22,7 @@ public class StartTests
         // timers: clock, position report, PLC poll
         Screen.WaitFor(() => screen.Text("lblTimer") != "", "clock");
         Assert.StartsWith("YPPCR07", screen.Yard.ReadYard("YPPCR07"));
+        screen.Plc.Drain();     // what earlier tests made CLTS write
         Assert.Equal("500000FF03FF000018001004010000D*000300000B", screen.Plc.Read(42));
     }
 }

@@ -68,6 +68,13 @@ public class YardMessageTests
             "UP_LOAD_LOC=A010203", "DOWN_LOAD_LOC=B040506", "DOWN_CVRING_ALW=23450"));
         Screen.WaitFor(() => screen.Text("lbl_CRANE_LOCATION_TARGET_DX") == "23.45", "put order shown");
         Assert.Equal("down", Common.strJobState);
+
+        // a field that does not convert (CAR_REM_SHT) stops the decoding before the slab numbers:
+        // they are empty, not the last order's
+        screen.Yard.Send(Order("J", "OP_TP=1", "SCHE_NAME=BAD FIELD", "CR_INDI_T_SHT=1", "CAR_REM_SHT=xx",
+            "MATL_NO=SLAB000009", "UP_LOAD_LOC=A010203"));
+        Screen.WaitFor(() => screen.Text("lbl_NOW_JOB_NAME") == "BAD FIELD", "order shown");
+        Assert.Equal("", screen.Get<Label[]>("lblJisi")[16].Text);
     }
 
     [Fact]
@@ -165,6 +172,17 @@ public class YardMessageTests
         Expect("OFF-LINE", frame.Substring(0, 20), frame.Substring(20, 30), frame.Substring(50));
         Assert.Equal("2", Common.strMode);
         Expect("ON-LINE", Result("M"));
+
+        // an order whose name has characters of more than one byte, split inside one of them
+        string name = "\uAC00\uB098";
+        byte[] nameBytes = System.Text.Encoding.Default.GetBytes(name);
+        byte[] order = System.Text.Encoding.ASCII.GetBytes(Order("J", "OP_TP=1", "SCHE_NAME=" + new string('#', nameBytes.Length), "UP_LOAD_LOC=A010203"));
+        int at = Array.IndexOf(order, (byte)'#');
+        Array.Copy(nameBytes, 0, order, at, nameBytes.Length);
+        screen.Yard.Stream.Write(order, 0, at + 1);
+        Thread.Sleep(100);
+        screen.Yard.Stream.Write(order, at + 1, order.Length - at - 1);
+        Screen.WaitFor(() => screen.Text("lbl_NOW_JOB_NAME") == name, "the name whole");
 
         // a frame shorter than its layout is refused (CheckRecvLength) and logged
         Common.strJobState = "up";

@@ -34,6 +34,14 @@ namespace GalnoRo
                 // a stored value that is not a string and fails the cast.
                 return "";
             }
+            finally
+            {
+                // The opened subkeys are closed; the hive is the caller's.
+                for (int i = 1; i < regkeys.Length; i++)
+                {
+                    if (regkeys[i] != null) regkeys[i].Close();
+                }
+            }
         }
 
         public static void RegistryWrite(RegistryKey RegHive, string RegPath, string KeyName, string KeyValue)
@@ -63,6 +71,14 @@ namespace GalnoRo
             }
             catch (UnauthorizedAccessException)
             {
+            }
+            finally
+            {
+                // The opened or created subkeys are closed; the hive is the caller's.
+                for (int i = 1; i < regkeys.Length; i++)
+                {
+                    if (regkeys[i] != null) regkeys[i].Close();
+                }
             }
         }
     }

@@ -138,6 +138,9 @@ namespace CLTS
 			lblCrHor.Top = intY;
 			lblCrHor2.Top = intY2;
 			lblCrVer.Left = intX;
+
+			// As in CraneMove, the pick image is centred on the crossing point.
+			lblPickSlab.Location = new Point(intX-30, intY-15);
 		}
 	}//public class CraneDisp
 }

@@ -20,6 +20,7 @@ namespace CLTS
         private Thread m_Th;
         bool m_isRunning = false;
         bool m_Connecting = false;
+        bool m_isStopped = false;
 
         public TcpClient m_Tcpc;
         NetworkStream m_Stream;
@@ -54,6 +55,7 @@ namespace CLTS
                 if (m_isRunning) return false;
                 m_ServerIP = IPAddr;
                 m_ServerPort = PortNo;
+                m_isStopped = false;
                 m_Th = new Thread(new ThreadStart(this.SocketConn));
                 m_Th.IsBackground = true;
                 m_Th.Start();
@@ -71,10 +73,11 @@ namespace CLTS
         /// <summary>
         /// Closes the socket before the stream and client, then aborts the connect thread. The
         /// return value reports whether Start had set m_isRunning, not whether anything was closed.
+        /// After Stop the reader does not reconnect, and Start can run again.
         /// </summary>
         public bool Stop()
         {
-
+            m_isStopped = true;
             if (socket != null)
             {
                 socket.Close();
@@ -96,8 +99,10 @@ namespace CLTS
                 m_Th.Abort();
                 m_Th = null;
             }
+            m_Connecting = false;
 
             if (m_isRunning == false) return false;
+            m_isRunning = false;
             return true;
         }
 
@@ -111,7 +116,8 @@ namespace CLTS
             try
             {
                 
-                if (socket.Connected)
+                // A link the peer has already dropped is no longer Connected but still holds its handle.
+                if (socket != null)
                 {
                     socket.Close();                   
                 }
@@ -145,16 +151,17 @@ namespace CLTS
         /// <summary>
         /// Retries the connect once per second until it succeeds, then starts one reader thread and
         /// exits. The m_Connecting flag keeps a second concurrent caller from opening another
-        /// socket.
+        /// socket; after Stop it does not connect.
         /// </summary>
         public void SocketConn()
         {
+            lock (this)
+            {
+                if (m_Connecting || m_isStopped) return;
+                m_Connecting = true;
+            }
 
-            if (m_Connecting) return;
-
-            m_Connecting = true;
-
-            while (true)
+            while (!m_isStopped)
             {
 
                 try
@@ -186,6 +193,7 @@ namespace CLTS
                     strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort.ToString() + "] 서버 접속 실패 Message[" + e.Message + "]";
                     log.LogErrorWrite(TASK, strLogMsg);
                     Common.bDxStat = false;
+                    if (socket != null) socket.Close();     // 실패한 소켓의 핸들을 놓는다
                     Thread.Sleep(1000);
                 }
 
@@ -300,9 +308,9 @@ namespace CLTS
                 strLogMsg = "Dx수신 SocketException Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
 
-                // On socket or IO failure the link is closed, the thread pauses 100 ms
-                // (CONSTRCVSIZE is reused as a delay) and reconnects on this same thread; the
-                // reconnect starts a fresh reader, and this one then ends.
+                // On any failure (socket, IO or a reading that does not convert) the link is closed,
+                // the thread pauses 100 ms (CONSTRCVSIZE is reused as a delay) and reconnects on
+                // this same thread; the reconnect starts a fresh reader, and this one then ends.
                 SocketClose();
                 System.Threading.Thread.Sleep(CONSTRCVSIZE);
                 SocketConn();
@@ -319,6 +327,9 @@ namespace CLTS
             {
                 strLogMsg = "Dx수신 Exception Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
+                SocketClose();
+                System.Threading.Thread.Sleep(CONSTRCVSIZE);
+                SocketConn();
             }
         }
 
@@ -349,14 +360,13 @@ namespace CLTS
 
                 if (strRcvMsg.IndexOf("m") == -1)
                 {
-                    // The substring is taken from the first '.' or 'm'; its length is that index
-                    // plus 12, so it throws unless the message is long enough. The catch then
-                    // clears the buffer.
-                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("."), strRcvMsg.IndexOf(".") + 12);
+                    // The substring is the 12 characters from the first '.' or 'm'; a shorter
+                    // message throws and the catch then clears the buffer.
+                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("."), 12);
                 }
                 else
                 {
-                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("m"), strRcvMsg.IndexOf("m") + 12);
+                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("m"), 12);
                 }
 
                 // 특수 문자제거
@@ -374,11 +384,11 @@ namespace CLTS
                 strRcvBuf += strRcvMsg;
 
 
-                // intReadPos is 0 here, so the branch always passes an empty command to the HMI.
+                // The whole buffer is passed to the HMI as the command, and the buffer is emptied.
                 byte[] buf = new byte[intReadSize];
                 buf = Encoding.Default.GetBytes(strRcvBuf);
                 int intStartPos = 0;
-                int intReadPos = 0;
+                int intReadPos = buf.Length;
                 if (buf.Length >= intReadPos)
                 {
 
@@ -388,6 +398,7 @@ namespace CLTS
                     bytCommand = Encoding.Default.GetBytes(strCommand);
 
                     HmiSend(strCommand, bytCommand);
+                    strRcvBuf = "";
                 }
                 else
                 {

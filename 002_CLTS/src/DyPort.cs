@@ -120,6 +120,7 @@ namespace CLTS
                     strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort.ToString() + "] 서버 접속 실패 Message[" + e.Message + "]";
                     log.LogErrorWrite(TASK, strLogMsg);
                     SetStat(false);
+                    if (socket != null) socket.Close();     // 실패한 소켓의 핸들을 놓는다
                     Thread.Sleep(1000);
                 }
             }
@@ -210,8 +211,12 @@ namespace CLTS
             }
             catch (System.Exception e)
             {
+                // A reading that does not convert closes and reconnects like a socket failure.
                 strLogMsg = TASK + "수신 Exception Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
+                SocketClose();
+                System.Threading.Thread.Sleep(CONSTRCVSIZE);
+                SocketConn();
             }
         }
 

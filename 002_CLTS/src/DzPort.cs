@@ -22,6 +22,7 @@ namespace CLTS
 		private Thread m_Th;                    /** 쓰레드 객체 **/
 		private bool m_isRunning;               /** 쓰레드 실행 여부 **/
 		private bool m_Connecting;
+		private bool m_isStopped;				/** Stop 후 재접속 금지 **/
 		private int intRcvSize = 128;
 
 		public TcpClient m_Tcpc;                /** Tcp 객체 **/
@@ -73,6 +74,7 @@ namespace CLTS
 
 				m_ServerIP = IPAddr;
 			    m_ServerPort = PortNo;
+				m_isStopped = false;
 
 				/** 쓰레드 생성하여 Loop 돌림 **/
 				m_Th = new Thread(SocketConn);
@@ -100,10 +102,12 @@ namespace CLTS
 		public bool Stop()
 		{
 			// The socket is closed first so that a DzRecv blocked in Receive wakes with an
-			// exception before the thread is aborted.
+			// exception before the thread is aborted; m_isStopped keeps it from reconnecting.
+			m_isStopped = true;
 			if (socket != null)
 			{
 				socket.Close();
+				socket = null;
 			}
 
 			/** 스트림 종료 **/
@@ -126,12 +130,14 @@ namespace CLTS
 				m_Th.Abort();
 				m_Th = null;
 			}
+			m_Connecting = false;
 
 			if (m_isRunning == false)
 			{
 				return false;
 			}
 
+			m_isRunning = false;	// Start 를 다시 할 수 있다
 			return true;
 		}
 
@@ -145,11 +151,12 @@ namespace CLTS
 		{
 			try
 			{
-				// This throws NullReferenceException if no connect has ever run; the catch below
-				// logs it, and then the status flag and the alarm are skipped.
-				if(socket.Connected)
+				// A socket the sensor has already dropped is no longer Connected, but it is closed
+				// all the same so its handle is freed.
+				if(socket != null)
 				{
 					socket.Close();
+					socket = null;		// SocketConn 은 socket 이 없을 때만 새로 접속한다
 				}
 				if (m_Tcpc != null)
 				{
@@ -188,11 +195,15 @@ namespace CLTS
 		public void SocketConn()
 		{
 			// This guard stops reconnects from the send and receive error paths running at the
-			// same time as one already in progress.
-			if(m_Connecting == true) return;
-			m_Connecting = true;
+			// same time as one already in progress, or after another has already connected; the
+			// check and the set are one step. After Stop nothing connects.
+			lock(this)
+			{
+				if(m_Connecting == true || m_isStopped || socket != null) return;
+				m_Connecting = true;
+			}
 
-			while(true)
+			while(!m_isStopped)
 			{
 				try
 				{
@@ -201,7 +212,7 @@ namespace CLTS
 					HmiSend(strLogMsg);
 					socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 					// Connect blocks. Each failure waits 1 s and retries without limit, so this
-					// call only returns once a connection is made.
+					// call only returns once a connection is made or the port is stopped.
 					socket.Connect(m_ServerIP, m_ServerPort);
 
 					strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort + "] 서버 접속 성공";
@@ -220,6 +231,8 @@ namespace CLTS
 					strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort + "] 서버 접속 실패 Message[" + e.Message + "]";
 					log.LogErrorWrite(TASK, strLogMsg);
 					Common.bDzStat = false;
+					if(socket != null) socket.Close();		// 실패한 소켓의 핸들을 놓는다
+					socket = null;
 					Thread.Sleep(1000);
 				}
 			}
@@ -245,7 +258,7 @@ namespace CLTS
 			byte[] buffer = new byte[len];
 			buffer.Initialize();
 
-			if (socket.Connected)
+			if (socket != null && socket.Connected)
 			{
 				buffer = Encoding.Default.GetBytes(sndMsg);
 
@@ -296,7 +309,7 @@ namespace CLTS
 						Buffer.BlockCopy(tmpReceive, 0, bytReceive, totalReceiveSize, receiveSize);			
 						// A frame longer than 128 bytes without an 0x02 overruns bytReceive and
 						// throws in BlockCopy. That exception lands in the general catch, which
-						// ends this thread without reconnecting.
+						// closes and reconnects.
 						if (Convert.ToChar(bytReceive[totalReceiveSize]) == Convert.ToChar(0x02)) break;			
 						totalReceiveSize += receiveSize;
 					}
@@ -317,8 +330,8 @@ namespace CLTS
 							// The value is parsed as hex, scaled by dblDZcal and then offset; for
 							// example "000003E8" gives 1000, and with cal 1.0 and offset 5 the
 							// result is 1005.
-							Common.intDZ = Convert.ToInt32(strRecv, 16);
-							Common.intDZ = Convert.ToInt32(Convert.ToDouble(Common.intDZ) * Common.dblDZcal) + Common.intLaserZRevision1;
+							int intRaw = Convert.ToInt32(strRecv, 16);	// intDZ 에는 보정된 값만 넣는다
+							Common.intDZ = Convert.ToInt32(Convert.ToDouble(intRaw) * Common.dblDZcal) + Common.intLaserZRevision1;
 						}
 						finally
 						{
@@ -347,8 +360,12 @@ namespace CLTS
 			}
 			catch (System.Exception e)
 			{
+				// A frame that is not hex or is too long closes and reconnects like a socket failure.
 				strLogMsg = "Dz수신 Exception Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
 				log.LogErrorWrite(TASK, strLogMsg);
+				SocketClose();
+				Thread.Sleep(CONSTRCVSIZE);
+				SocketConn();
 			}
 		}
 
@@ -368,10 +385,11 @@ namespace CLTS
 					return;
 				}
 
+				// The 12 characters from the first '.' or 'm'.
 				if(strRcvMsg.IndexOf("m") == -1)
-					strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("."), strRcvMsg.IndexOf(".")+12);
+					strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("."), 12);
 				else
-					strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("m"), strRcvMsg.IndexOf("m")+12);
+					strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("m"), 12);
 
 				strRcvMsg = System.Text.RegularExpressions.Regex.Replace(strRcvMsg, @"\D", "");
 
@@ -390,7 +408,8 @@ namespace CLTS
 				strRcvBuf += strRcvMsg;
 				byte[] bytRcvTot = new Byte[intReadSize];
 				bytRcvTot = Encoding.Default.GetBytes(strRcvBuf); 
-				// intBufLen stays 0, so this branch always runs and forwards an empty string.
+				// The whole buffer is forwarded to the HMI, and the buffer is emptied.
+				intBufLen = bytRcvTot.Length;
 				if (bytRcvTot.Length >= intBufLen)
 				{
 					string strBuf = "";
@@ -398,6 +417,7 @@ namespace CLTS
 					strBuf = Encoding.Default.GetString(bytRcvTot, intStartPos, intBufLen);
 					bytBuf = Encoding.Default.GetBytes(strBuf);
 					HmiSend(strBuf, bytBuf);
+					strRcvBuf = "";
 				}
 				else
 				{

@@ -24,6 +24,7 @@ namespace CLTS
         private Thread m_Th;
         bool m_isRunning = false;
         bool m_Connecting = false;
+        bool m_isStopped = false;
 
         public TcpClient m_Tcpc;
         NetworkStream m_Stream;
@@ -54,6 +55,7 @@ namespace CLTS
                 if (m_isRunning) return false;
                 m_ServerIP = IPAddr;
                 m_ServerPort = PortNo;
+                m_isStopped = false;
                 m_Th = new Thread(new ThreadStart(this.SocketConn));
                 m_Th.IsBackground = true;
                 m_Th.Start();
@@ -68,11 +70,16 @@ namespace CLTS
             }
         }
 
+        /// <summary>
+        /// After Stop the reader does not reconnect, and Start can run again.
+        /// </summary>
         public bool Stop()
         {
+            m_isStopped = true;
             if (socket != null)
             {
                 socket.Close();
+                socket = null;
             }
 
             if (m_Stream != null)
@@ -91,23 +98,26 @@ namespace CLTS
                 m_Th.Abort();
                 m_Th = null;
             }
+            m_Connecting = false;
 
             if (m_isRunning == false) return false;
+            m_isRunning = false;
             return true;
         }
 
 
         /// <summary>
-        /// Throws NullReferenceException if no socket was ever created; the catch only logs it, so
-        /// flags and the alarm are left unchanged.
+        /// Closes the socket even when the sensor has already dropped it (no longer Connected), so
+        /// its handle is freed.
         /// </summary>
         public bool SocketClose()
         {
             try
             {
-                if (socket.Connected)
+                if (socket != null)
                 {
                     socket.Close();
+                    socket = null;      // SocketConn 은 socket 이 없을 때만 새로 접속한다
                 }
                 if (m_Tcpc != null)
                 {
@@ -138,14 +148,17 @@ namespace CLTS
         IPEndPoint iep;
         /// <summary>
         /// Retries every second with a new Socket per attempt, then starts one reader thread;
-        /// m_Connecting blocks a second concurrent loop.
+        /// m_Connecting blocks a second concurrent loop (checked and set in one step), a link
+        /// another caller has already made is kept, and after Stop nothing connects.
         /// </summary>
         public void SocketConn()
         {
-
-            if (m_Connecting) return;
-            m_Connecting = true;
-            while (true)
+            lock (this)
+            {
+                if (m_Connecting || m_isStopped || socket != null) return;
+                m_Connecting = true;
+            }
+            while (!m_isStopped)
             {
                 try
                 {
@@ -173,6 +186,8 @@ namespace CLTS
                     strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort.ToString() + "] 서버 접속 실패 Message[" + e.Message + "]";
                     log.LogErrorWrite(TASK, strLogMsg);
                     Common.bDzStat2 = false;
+                    if (socket != null) socket.Close();     // 실패한 소켓의 핸들을 놓는다
+                    socket = null;
                     Thread.Sleep(1000);
                 }
 
@@ -197,8 +212,8 @@ namespace CLTS
             byte[] bytTcpData = new byte[intSize];
             bytTcpData.Initialize();
 
-            // Throws if socket is still null, that is before the first connect attempt.
-            if (socket.Connected)
+            // Before the first connect attempt socket is still null and nothing is sent.
+            if (socket != null && socket.Connected)
             {
 
                 bytTcpData = Encoding.Default.GetBytes(sndMsg);
@@ -273,9 +288,9 @@ namespace CLTS
                         lock (this)
                         {
                             // A value above 7FFFFFFF wraps negative; characters that are not hex
-                            // throw, which ends the reader with no reconnect.
-                            Common.intDZ2 = Convert.ToInt32(strRcvMsg, 16);
-                            Common.intDZ2 = Convert.ToInt32( Convert.ToDouble(Common.intDZ2) * Common.dblDZcal ) + Common.intLaserZRevision2;
+                            // throw, and the reader closes and reconnects.
+                            int intRaw = Convert.ToInt32(strRcvMsg, 16);     // intDZ2 에는 보정된 값만 넣는다
+                            Common.intDZ2 = Convert.ToInt32( Convert.ToDouble(intRaw) * Common.dblDZcal ) + Common.intLaserZRevision2;
                         }
                         // Resetting the counter signals that fresh data arrived.
                         Common.intDzRcvCnt2 = 0;
@@ -305,6 +320,9 @@ namespace CLTS
             {
                 strLogMsg = "Dz2수신 Exception Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
+                SocketClose();
+                System.Threading.Thread.Sleep(CONSTRCVSIZE);
+                SocketConn();
             }
         }
         private int intRcvSize = 128;
@@ -315,8 +333,8 @@ namespace CLTS
 
 
         /// <summary>
-        /// Same behavior as DxPort.RcvMsgEdit but writes Common.intDZ: substring from '.' or 'm',
-        /// non-digits stripped, an empty command sent to the HMI, then a 300 ms sleep.
+        /// Same behavior as DxPort.RcvMsgEdit but writes Common.intDZ: 12 characters from '.' or
+        /// 'm', non-digits stripped, the buffer sent to the HMI, then a 300 ms sleep.
         /// </summary>
         public void RcvMsgEdit(int intReadSize, string strRcvMsg)
         {
@@ -333,11 +351,11 @@ namespace CLTS
 
                 if (strRcvMsg.IndexOf("m") == -1)
                 {
-                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("."), strRcvMsg.IndexOf(".") + 12);
+                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("."), 12);
                 }
                 else
                 {
-                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("m"), strRcvMsg.IndexOf("m") + 12);
+                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("m"), 12);
                 }
 
                 // 특수 문자제거
@@ -358,7 +376,7 @@ namespace CLTS
                 byte[] buf = new byte[intReadSize];
                 buf = Encoding.Default.GetBytes(strRcvBuf);
                 int intStartPos = 0;
-                int intReadPos = 0;
+                int intReadPos = buf.Length;
                 if (buf.Length >= intReadPos)
                 {
 
@@ -368,6 +386,7 @@ namespace CLTS
                     bytCommand = Encoding.Default.GetBytes(strCommand);
 
                     HmiSend(strCommand, bytCommand);
+                    strRcvBuf = "";
                 }
                 else
                 {

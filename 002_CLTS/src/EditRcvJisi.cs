@@ -615,10 +615,11 @@ namespace CLTS
             intCAR_ORD_SHT = 0;
             intCAR_REM_SHT = 0;
             intMAT_WGT[0] = 0;
-            // The loop covers all ten slab slots of the numeric arrays. Its bound of 10 must match
+            // The loop covers all ten slab slots of the slab arrays. Its bound of 10 must match
             // the array sizes declared above.
             for (int i = 0; i < 10; i++)
             {
+                strMATL_NO[i] = "";
                 intMAT_WGT[i] = 0;
                 dblMAT_THK[i] = 0;
                 dblMAT_WTH[i] = 0;

@@ -79,7 +79,11 @@ namespace CLTS
 					intLoc += this.intYStartPoint;
 				}	
 			}
-			catch{}
+			catch(Exception e)
+			{
+				string strLogMsg = "GetYLocation()메서드 Exception Message[" + e.Message.ToString() + "] ";
+				log.LogErrorWrite(TASK,strLogMsg);
+			}
 		
 			return intLoc;
 		}
@@ -109,7 +113,11 @@ namespace CLTS
 					intLoc += this.intYStartPoint;
 				}	
 			}
-			catch{}
+			catch(Exception e)
+			{
+				string strLogMsg = "GetYLocation2()메서드 Exception Message[" + e.Message.ToString() + "] ";
+				log.LogErrorWrite(TASK,strLogMsg);
+			}
 		
 			return intLoc;
 		}

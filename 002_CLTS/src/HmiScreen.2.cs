@@ -79,6 +79,7 @@ namespace CLTS
 								MessageBox.Show("권하실적에러");
 								strLogMsg = "권하실적()메서드 Exception Message[" + es.Message.ToString() + "] ";
 								log.LogErrorWrite(TASK,strLogMsg);
+								return;
 							}				
 							
 							Set_LogicAddress_Color();
@@ -638,14 +639,15 @@ namespace CLTS
 		
 
 		/// <summary>
-		/// Only pilChek 0 gets a header and proceeds; any other value, or a mach_gbn other than 0
-		/// or 1, returns 0 without sending. It returns 1 once the message is sent.
+		/// pilChek 0 (piler) and 1 (de-piler, scarfing) get the interlock header and proceed; any
+		/// other value, or a mach_gbn other than 0 or 1, returns 0 without sending. It returns 1
+		/// once the message is sent.
 		/// </summary>
 		public int OnOffTcEdit(int index, int req_gbn, int pilChek )
 		{
-			if( pilChek == 0) 
+			if( pilChek == 0 || pilChek == 1) 
 			{
-				onoff.strHeader = Common.strSndHeader8;							// 파일러 HEADER
+				onoff.strHeader = Common.strSndHeader8;							// 인터락 HEADER
 			} 
 			else 
 			{

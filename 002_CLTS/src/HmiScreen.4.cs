@@ -50,6 +50,14 @@ namespace CLTS
                     //자동권상 처리
                     if (Common.bDzOnOff && Common.bDzStat && Common.strTongMode.Equals("A") && !Common.bPickPutUsed)
                     {
+                        //ON 후 위치점 인입: 통키가 풀리는 높이가 자동권상의 기준 높이
+                        if (strPreTongKey.Equals("1") && Common.strTongKey.Equals("0"))
+                        {
+                            intTongOnOffDz = Common.intDZ;
+                            strLogMsg = "자동권상 통ON->OFF 높이[" + intTongOnOffDz + "]";
+                            log.LogWrite(TASK, strLogMsg);
+                        }
+
                         //로드셀 계측값이 지정 범위를 벗어나면 자동 권상 종료
                         if (Common.bLoadCellUsed && (Common.intDZ - intTongOnOffDz) > intTongPickDz)
                         {
@@ -131,9 +139,9 @@ namespace CLTS
                         if (strPreTongKey.Equals("0") && Common.strTongKey.Equals("1"))
                         {
                             NivigatorDisp();
-                            // The height at the key change becomes the reference for both the
-                            // automatic lowering test below and the automatic raising test in the
-                            // "up" branch. It also clears the 99999 sentinel.
+                            // The height at the key change becomes the reference for the automatic
+                            // lowering test below (the "up" branch takes its own at the opposite
+                            // key change). It also clears the 99999 sentinel.
                             intTongOnOffDz = Common.intDZ;
                             strLogMsg = "자동권하 통OFF->ON 높이[" + intTongOnOffDz + "]";
                             log.LogWrite(TASK, strLogMsg);

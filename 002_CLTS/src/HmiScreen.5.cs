@@ -9,17 +9,18 @@ namespace CLTS
 
         private void SetIrState()
         {
+            string strDownAddr = jisi.strUP_LOAD_LOC;
             if (Common.strJobState == "up") //회전판에서 내릴 중이면...
             {
-                string strDownAddr = jisi.strUP_LOAD_LOC;
+                strDownAddr = jisi.strUP_LOAD_LOC;
             }
             else if (Common.strJobState == "down") //회전판에서 올릴 중이면...
             {
-                string strDownAddr = jisi.strDOWN_LOAD_LOC;
+                strDownAddr = jisi.strDOWN_LOAD_LOC;
             }
 
             // On -1, neither lock label is touched, so it keeps whatever it last showed.
-            int zone4 = SeekMachineZone(jisi.strUP_LOAD_LOC);
+            int zone4 = SeekMachineZone(strDownAddr);
             if (zone4 == -1) return;
             if (mach_gbn == 0)
             {

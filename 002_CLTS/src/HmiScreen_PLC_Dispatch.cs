@@ -383,7 +383,9 @@ namespace CLTS
 
                     intILSendIncount[no] = 0;
                     intILSendOutcount[no] = 0;
-                    if ("DAPU01" == initIn.IL_EQP_CD[no].Substring(0, 6))
+                    // DAPU02 is the piler (lbl_IL_Pick) and DAPU01 the de-piler (lbl_IL_Car), as
+                    // SeekMachineZone, SetIrState and the interlock keys have them.
+                    if ("DAPU02" == initIn.IL_EQP_CD[no].Substring(0, 6))
                     {
                         if (initIn.IL_STATUS[no] == "L")
                         {
@@ -396,7 +398,7 @@ namespace CLTS
                             lbl_IL_Pick.BackColor = Color.DarkOrange;
                         }
                     }
-                    if ("DAPU02" == initIn.IL_EQP_CD[no].Substring(0, 6))
+                    if ("DAPU01" == initIn.IL_EQP_CD[no].Substring(0, 6))
                     {
                         if (initIn.IL_STATUS[no] == "L")
                         {
@@ -534,7 +536,6 @@ namespace CLTS
                 {
                     lbl_CARJOB_INFO_NUM.Text = jisi.strCAR_NO;
                 }
-                lbl_CARJOB_INFO_NUM.Text = jisi.strCAR_NO;
                 lbl_CARJOB_JISI_DATA.Text = jisi.intCAR_ORD_SHT.ToString();
                 lbl_CARJOB_INFO_TERM.Text = jisi.intCAR_REM_SHT.ToString();
                 // Each tolerance window is the target plus its MAX allowance and the target minus
@@ -630,6 +631,7 @@ namespace CLTS
             {
                 lblTongMode.Text = "";
                 lblTongMode_State.Text = "SLAB TONG 통신이상";
+                return;     // 통신이상 표시를 아래 상태 표시가 덮지 않게 한다
             }
             lbl_Soft_LOCATION_TARGET.Text = String.Format("{0:#0}", Convert.ToInt32(SbPlc.sb_tergetHit));
             lbl_Soft_LOCATION_NOW.Text = String.Format("{0:#0}", Convert.ToInt32(SbPlc.sb_hit));
@@ -743,6 +745,9 @@ namespace CLTS
                     msgSet(msgText, "S");
                     return;
                 }
+                // SeekMachineZone has set mach_gbn: the de-piler (1) has the car label, the piler
+                // the pick label.
+                Label lblIL = (mach_gbn == 1) ? lbl_IL_Car : lbl_IL_Pick;
                 if (stat.strLOCK_CODE == "L")//파일러 크레인 통제 설정
                 {
                     // Only "Y" updates the label and plays a voice prompt. "N" only reports that
@@ -750,8 +755,8 @@ namespace CLTS
                     if (stat.strIL_STATUS == "Y")
                     {
                         msgText = String.Format("[" + stat.strIL_EQP_CD + "] 파일러 크레인 인터락 설정되었습니다");
-                        lbl_IL_Pick.Text = "설정";
-                        lbl_IL_Pick.BackColor = Color.LawnGreen;
+                        lblIL.Text = "설정";
+                        lblIL.BackColor = Color.LawnGreen;
                         vs.VoiceOutPut(8);
                     }
                     if (stat.strIL_STATUS == "N")
@@ -764,8 +769,8 @@ namespace CLTS
                     if (stat.strIL_STATUS == "Y")
                     {
                         msgText = String.Format("[" + stat.strIL_EQP_CD + "] 파일러 크레인 인터락 해제되었습니다");
-                        lbl_IL_Pick.Text = "해제";
-                        lbl_IL_Pick.BackColor = Color.DarkOrange;
+                        lblIL.Text = "해제";
+                        lblIL.BackColor = Color.DarkOrange;
                         vs.VoiceOutPut(9);
                     }
                     if (stat.strIL_STATUS == "N")

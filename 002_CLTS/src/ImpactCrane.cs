@@ -44,9 +44,9 @@ namespace CLTS
 			lblLocation.BackColor = Color.Transparent;
 			lblLocation.Font = new Font("굴림체", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(129)));
 			lblLocation.ForeColor = Color.White;
-			// The label is offset 10 pixels left to center its 60-pixel width under the 20-pixel
-			// frame.
-			lblLocation.Location = new Point((intXPosi - 10), (panel.Height - 20));
+			// The label is offset 20 pixels left to center its 60-pixel width under the 20-pixel
+			// frame, as CraneMove places it.
+			lblLocation.Location = new Point((intXPosi - 20), (panel.Height - 20));
 			lblLocation.Name = "lblLoaction";
 			lblLocation.Size = new Size(60, 20);
 			lblLocation.TabIndex = 6;
@@ -81,7 +81,7 @@ namespace CLTS
 			lblCrRight.BackColor = Color.Lime;
 			lblCrRight.Location = new Point((intXPosi+20), 2);
 			lblCrRight.Name = "lblRight";
-			lblCrRight.Size = new Size(2, (panel.Height-4));
+			lblCrRight.Size = new Size(2, (panel.Height-22));
 			lblCrRight.TabIndex = 4;
 
 			//곡폭이탈 라벨 생성

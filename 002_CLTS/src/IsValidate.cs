@@ -221,10 +221,10 @@ namespace CLTS
 		public int StrToInt(string strVal, int intLen)
 		{
 			// intLen is the number of leading characters skipped; a shorter string is parsed
-			// whole. Non-numeric text gives "", which makes Convert.ToInt32 throw.
+			// whole. Non-numeric or blank text gives 0, and a decimal is rounded.
 			if (strVal.Length < intLen) 
-				return Convert.ToInt32(this.IsNumericNull(strVal));
-			return Convert.ToInt32(this.IsNumericNull(strVal.Substring(intLen)));
+				return this.IsIntegerFormat(this.IsNumericNull(strVal));
+			return this.IsIntegerFormat(this.IsNumericNull(strVal.Substring(intLen)));
 		}
 	}
 }

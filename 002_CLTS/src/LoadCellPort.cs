@@ -25,6 +25,8 @@ namespace CLTS
 		private int intRcvSize = 128;     
 		//버퍼크기를 128만큼 예약
 		private bool m_Connecting;
+		private bool m_isStopped;
+		//Stop 후 재접속 금지
 		public TcpClient m_Tcpc=null;
 		//TCP/IP용 객체
 		private NetworkStream m_Stream;
@@ -80,6 +82,7 @@ namespace CLTS
 					return false;
 				m_ServerIP = IPAddr;   // Socket IP 설정
 				m_ServerPort = PortNo; // Socket Port 설정
+				m_isStopped = false;
 				// Background thread so a pending connect retry never keeps the process alive at
 				// exit.
 				m_Th	 = new Thread(new ThreadStart(SocketConn));
@@ -104,10 +107,13 @@ namespace CLTS
 		/// <returns></returns>
 		public bool Stop()
 		{
+			// 수신 쓰레드가 소켓 오류로 재접속하지 않도록 먼저 표시한다
+			m_isStopped = true;
 			// m_Th 쓰레드 종료 
 			if(socket != null)
 			{
 				socket.Close();
+				socket = null;
 			}
 
 			if(m_Stream != null)
@@ -125,15 +131,17 @@ namespace CLTS
 			if(m_Th != null)
 			{
 				// Abort only hits the connect thread; a receive thread started by SocketConn is
-				// not tracked here and keeps running until its socket fails.
+				// not tracked here. It ends when the closed socket fails, without reconnecting.
 				m_Th.Abort();
 				m_Th = null;
 			}	
+			m_Connecting = false;
 
 			// Returns whether the port was marked running, but the cleanup above runs either way.
 			if(!m_isRunning)
 				return false;
 
+			m_isRunning = false;	// Start 를 다시 할 수 있다
 			return true;
 		}
 		#endregion		
@@ -144,11 +152,12 @@ namespace CLTS
 			try
 			{
 
-				// socket must be non-null here; a NullReferenceException is caught below and then
-				// skips the status and alarm updates.
-				if(socket.Connected)
+				// A socket the device has already dropped is no longer Connected, but it is closed
+				// all the same so its handle is freed.
+				if(socket != null)
 				{
 					socket.Close();
+					socket = null;		// SocketConn 은 socket 이 없을 때만 새로 접속한다
 				}
 
 				if(m_Tcpc != null)
@@ -184,13 +193,17 @@ namespace CLTS
 		public void SocketConn()
 		{
 			// Guards against overlapping reconnect loops when send and receive failures both
-			// trigger SocketConn.
-			if(m_Connecting) return;
-			m_Connecting = true;
+			// trigger SocketConn: checked and set in one step, and a link another caller has
+			// already made is kept. After Stop nothing connects.
+			lock(this)
+			{
+				if(m_Connecting || m_isStopped || socket != null) return;
+				m_Connecting = true;
+			}
 
-			// Retries every second with no limit until a connect succeeds; this call blocks its
-			// caller for that whole time.
-			while(true)
+			// Retries every second with no limit until a connect succeeds or the port is stopped;
+			// this call blocks its caller for that whole time.
+			while(!m_isStopped)
 			{
 				try
 				{
@@ -225,6 +238,8 @@ namespace CLTS
 
 					//LoadCell 상태
 					Common.bLoadStat = false;
+					if(socket != null) socket.Close();		// 실패한 소켓의 핸들을 놓는다
+					socket = null;
 					Thread.Sleep(1000);
 					continue;
 				}
@@ -249,8 +264,8 @@ namespace CLTS
 			// 송신버퍼의 그 이후 문자 데이터 초기화
 			bytSendData.Initialize();
 			
-			//연결 상태이면
-			if(true==socket.Connected)
+			//연결 상태이면 (첫 접속 전에는 socket 이 없다)
+			if(socket != null && true==socket.Connected)
 			{
 				//문자열 바이트 변환
 				bytSendData = System.Text.Encoding.Default.GetBytes( sndMsg );
@@ -323,7 +338,7 @@ namespace CLTS
 						}							
 
 						// A frame longer than the 128-byte buffer makes BlockCopy throw, which
-						// lands in the general catch and ends this thread without reconnecting.
+						// lands in the general catch; that closes and reconnects.
 						rcvSize +=rcvTerm;
 					}
 					
@@ -358,8 +373,8 @@ namespace CLTS
 			{
 				strLogMsg = "LoadCell수신 SocketException Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
 				log.LogErrorWrite(TASK,strLogMsg);
-				// Socket and IO failures close the link and reconnect from this receive thread;
-				// other exceptions only log and end the thread.
+				// Socket and IO failures, and a frame that is too long or does not parse, close the
+				// link and reconnect from this receive thread.
 				SocketClose();
 				Thread.Sleep(CONSTRCVSIZE);
 				SocketConn();
@@ -376,6 +391,9 @@ namespace CLTS
 			{
 				strLogMsg = "LoadCell수신 Exception Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
 				log.LogErrorWrite(TASK,strLogMsg);
+				SocketClose();
+				Thread.Sleep(CONSTRCVSIZE);
+				SocketConn();
 			}
 
 		}//public void LoadCellRecv()
@@ -400,17 +418,17 @@ namespace CLTS
 					return;
 				}
 
-				// Without "m" the slice starts at the first '.'; the length argument is that index
-				// plus 12, so a short message throws and clears the buffer below.
+				// Without "m" the slice is the 12 characters from the first '.'; a short message
+				// throws and clears the buffer below.
 				if(strRcvMsg.IndexOf("m")==-1)
 				{//kg 자리수
 					strRcvMsg=strRcvMsg.Substring(strRcvMsg.IndexOf("."),
-						strRcvMsg.IndexOf(".")+12);
+						12);
 				}
 				else
 				{//Ton 혹은 자리수
 					strRcvMsg=strRcvMsg.Substring(strRcvMsg.IndexOf("m"),
-						strRcvMsg.IndexOf("m")+12);
+						12);
 				}
 				
 				//문자열에서 숫자가 아닌것 필터링
@@ -431,6 +449,8 @@ namespace CLTS
 				
 				//수신메시지를 바이트 배열에 복사
 				bytRcvData = System.Text.Encoding.Default.GetBytes( strRcvBuf );
+				//쌓인 메시지 전체를 HMI로 보낸다
+				length = bytRcvData.Length;
 
 				//수신메시지의 바이트단위 길이가 length보다 길거나 같을 경우
 				if(bytRcvData.Length >= length)
@@ -446,6 +466,7 @@ namespace CLTS
 
 					//HMI로 수신내역 전송
 					HmiSend(strTmpData,bytTmpData); 
+					strRcvBuf = "";
 				}
 				//원메시지 길이가 아직 더 남았을 경우
 				else

@@ -228,8 +228,8 @@ namespace CLTS
 			int intXPos = GetXLocation(Common.strCabinDir, intScreenXMax, intX, Common.intMaxDX);
 			int intYPos = GetYLocation(Common.strCabinDir, intScreenYMax, intY, Common.intMaxDY);
 			// With a 60x30 lblProduct, subtracting 30 and 15 centres it on the point. lblTarget is
-			// shifted by the full product size instead.
-			lblTarget.Location	= new Point(intXPos - 60, intYPos - 30);
+			// offset by 3, as in Pick/Put, so it marks the same point.
+			lblTarget.Location	= new Point(intXPos - 3, intYPos - 3);
 			lblProduct.Location = new Point(intXPos - 30, intYPos - 15);
 			lblProduct.Image = null;
 		}

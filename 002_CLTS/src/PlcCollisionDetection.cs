@@ -95,12 +95,17 @@ namespace CLTS
         }
 
         /// <summary>
-        /// Retries every second with a new TcpClient per attempt, then starts one reader thread.
+        /// Retries every second with a new TcpClient per attempt, then starts one reader thread. A
+        /// write failure and a read failure together connect once (the check and the set are one
+        /// step, and a link already made is kept).
         /// </summary>
         public void SocketConn()
         {
-            if (m_Connecting) return;
-            m_Connecting = true;
+            lock (this)
+            {
+                if (m_Connecting || m_Stream != null) return;
+                m_Connecting = true;
+            }
 
             while (true)
             {
@@ -127,6 +132,7 @@ namespace CLTS
                     strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort.ToString() + "] 서버 접속 실패 Message[" + e.Message + "]";
                     log.LogErrorWrite(TASK, strLogMsg);
                     Common.bCDPlcStat = false;
+                    if (m_Tcpc != null) m_Tcpc.Close();     // 실패한 TcpClient 의 핸들을 놓는다
                     Thread.Sleep(1000);
                 }
             }

@@ -37,6 +37,7 @@ namespace CLTS
         private Thread m_Th;
         bool m_isRunning = false;
         bool m_Connecting = false;
+        bool m_isStopped = false;
 
 
         TcpClient m_Tcpc;
@@ -62,8 +63,8 @@ namespace CLTS
         }
 
         /// <summary>
-        /// Returns false if already running. Unlike DxPort, nothing here resets m_isRunning, so
-        /// only one Start takes effect for the life of the object.
+        /// Returns false if already running. Unlike DxPort, a link failure does not reset
+        /// m_isRunning; only Stop does, so Start runs again only after Stop.
         /// </summary>
         public bool Start(string IPAddr, int PortNo)
         {
@@ -74,6 +75,7 @@ namespace CLTS
                 if (m_isRunning) return false;
                 m_ServerIP = IPAddr;
                 m_ServerPort = PortNo;
+                m_isStopped = false;
                 m_Th = new Thread(new ThreadStart(this.SocketConn));
                 m_Th.IsBackground = true;
                 m_Th.Start();
@@ -91,10 +93,11 @@ namespace CLTS
 
         /// <summary>
         /// Closes the stream before the client and aborts the connect thread; the result only
-        /// reflects m_isRunning.
+        /// reflects m_isRunning. The receive thread does not reconnect after Stop.
         /// </summary>
         public bool Stop()
         {
+            m_isStopped = true;
             if (m_Stream != null)
             {
                 m_Stream.Close();
@@ -111,9 +114,11 @@ namespace CLTS
                 m_Th.Abort();
                 m_Th = null;
             }
+            m_Connecting = false;
 
 
             if (m_isRunning == false) return false;
+            m_isRunning = false;
             return true;
         }
 
@@ -156,16 +161,19 @@ namespace CLTS
         
         /// <summary>
         /// Retries every second. A new TcpClient is built per attempt; the 5 s send timeout makes a
-        /// stalled write throw instead of blocking the HMI event thread.
+        /// stalled write throw instead of blocking the HMI event thread. A write failure and a read
+        /// failure together connect once (the check and the set are one step, and a link already
+        /// made is kept); after Stop nothing connects.
         /// </summary>
         public void SocketConn()
         {
-            
-            
-            if (m_Connecting) return;
-            m_Connecting = true;
+            lock (this)
+            {
+                if (m_Connecting || m_isStopped || m_Stream != null) return;
+                m_Connecting = true;
+            }
 
-            while (true)
+            while (!m_isStopped)
             {
 
                 try
@@ -193,6 +201,7 @@ namespace CLTS
                     strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort.ToString() + "] 서버 접속 실패 Message[" + e.Message + "]";
                     log.LogErrorWrite(TASK, strLogMsg);
                     Common.bSbPlcStat = false;
+                    if (m_Tcpc != null) m_Tcpc.Close();     // 실패한 TcpClient 의 핸들을 놓는다
                     Thread.Sleep(1000);
                 }
 
@@ -378,19 +387,18 @@ namespace CLTS
 
                 int intPacketCnt = buf.Length - intReadStartPos;
 
-                // Fewer than 30 bytes after the header are discarded, not kept for the next call.
+                // Fewer than 30 bytes after the header are kept from the header on, and the next
+                // read asks for the rest.
                 if (intPacketCnt < 30)
                 {
-                    strRcvBuf = "";
-                    intRcvSize = 30;
+                    strRcvBuf = strRcvBuf.Substring(intReadStartPos);
+                    intRcvSize = 30 - intPacketCnt;
                     return;
                 }
 
                 intReadPos = 36;
-                // This compares the whole buffer length, not the length from the header, with 36.
-                // When the header is not at 0, GetString can read past the end, throw, and the
-                // catch clears the buffer.
-                if (buf.Length >= intReadPos)
+                // The length from the header, not the whole buffer, must hold the 36-byte frame.
+                if (intPacketCnt >= intReadPos)
                 {
                     string strCommand = "";
                     byte[] bytCommand = new byte[intReadPos];
@@ -403,7 +411,7 @@ namespace CLTS
 
                     strRcvBuf = "";
                     HmiSend(strCommand, bytCommand);
-                    if (buf.Length > intReadPos)
+                    if (intPacketCnt > intReadPos)
                     {
                         // Bytes after the emitted frame are kept as the start of the next buffer;
                         // for a 50-byte buffer with the header at 4, 10 bytes are kept and
@@ -420,7 +428,7 @@ namespace CLTS
                 }
                 else
                 {
-                    intRcvSize = intReadPos - buf.Length;
+                    intRcvSize = intReadPos - intPacketCnt;
                 }
             }
             catch (System.Exception e)

@@ -23,6 +23,7 @@ namespace CLTS
 		private Thread m_Th;                    /** 쓰레드 객체 **/
 		private bool m_isRunning;               /** 쓰레드 실행 여부 **/
 		private bool m_Connecting;
+		private bool m_isStopped;				/** Stop 후 재접속 금지 **/
 
 		private TcpClient m_Tcpc;               /** Tcp 객체 **/
 		private NetworkStream m_Stream;         /** TCP 네트워크 스트링 **/
@@ -31,6 +32,7 @@ namespace CLTS
 		private int m_ServerPort;				/** 연결할 서버 PORT **/
 
 		private string strRcvBuf;				/** 수신 버퍼 **/
+		private Decoder m_Decoder = Encoding.Default.GetDecoder();	/** 읽기 사이에 걸친 2바이트 문자를 잇는다 **/
 		IPEndPoint iep;							/** 소켓 통신 객체 **/
         
 		/** 로그 메세지 **/
@@ -70,6 +72,7 @@ namespace CLTS
 
 				m_ServerIP = IPAddr;
 			    m_ServerPort = PortNo;
+				m_isStopped = false;
 
 				/** 쓰레드 생성하여 Loop 돌림 **/
 				m_Th = new Thread(SocketConn);
@@ -91,11 +94,12 @@ namespace CLTS
 		}
         
 		/// <summary>
-		/// 소켓 서버 종료
+		/// 소켓 서버 종료 (수신 쓰레드는 재접속하지 않고, Start 를 다시 할 수 있다)
 		/// </summary>
 		/// <returns></returns>
 		public bool Stop()
 		{
+			m_isStopped = true;
 			/** 스트림 종료 **/
 			if (m_Stream != null)
 			{
@@ -116,12 +120,14 @@ namespace CLTS
 				m_Th.Abort();
 				m_Th = null;
 			}
+			m_Connecting = false;
 
 			if (m_isRunning == false)
 			{
 				return false;
 			}
 
+			m_isRunning = false;
 			return true;
 		}
 
@@ -172,10 +178,15 @@ namespace CLTS
 		 ****************************************************************************/
 		public void SocketConn()
 		{
-			if(m_Connecting == true) return;
-			m_Connecting = true;
+			// 송신 오류와 수신 오류가 함께 와도 한번만 접속한다: 확인과 설정을 한번에 하고,
+			// 이미 접속되어 있으면 그대로 둔다. Stop 후에는 접속하지 않는다.
+			lock(this)
+			{
+				if(m_Connecting == true || m_isStopped || m_Stream != null) return;
+				m_Connecting = true;
+			}
 
-			while(true)
+			while(!m_isStopped)
 			{
 				try
 				{
@@ -201,6 +212,7 @@ namespace CLTS
 					log.LogErrorWrite(TASK, strLogMsg);
 					HmiSend(strLogMsg);
 					Common.bTcpStat = false;
+					if(m_Tcpc != null) m_Tcpc.Close();		// 실패한 TcpClient 의 핸들을 놓는다
 					Thread.Sleep(1000);
 				}
 			}
@@ -294,7 +306,8 @@ namespace CLTS
 						if(bytRecv[i] == 0x00) bytRecv[i] = 0x20;
 					}
 
-					string strRecvBuf	= Encoding.Default.GetString(bytRecv, 0, intRecvSize);
+					char[] chrRecv		= new char[intRecvSize];
+					string strRecvBuf	= new string(chrRecv, 0, m_Decoder.GetChars(bytRecv, 0, intRecvSize, chrRecv, 0));
 					string strLog		= TcpRecvLog(intRecvSize, strRecvBuf);
 					strLogMsg	= strLog + " SIZE[" + intRecvSize.ToString().PadLeft(3) + "] [" + strRecvBuf + "]";
 					log.LogTcpIFWrite(TASK, strLogMsg);
@@ -382,26 +395,27 @@ namespace CLTS
 					return;
 				}
 				
-				// intBufLen is in bytes but indexes strRcvBuf as characters. The two only match
-				// when the encoding uses one byte per character.
+				// From here on positions and lengths are in bytes, as the header's body length is:
+				// the header's character position becomes a byte position.
+				intStartPos = Encoding.Default.GetByteCount(strRcvBuf.Substring(0, intStartPos));
 				intBufLen = bytRcvTot.Length - intStartPos;
 
 				// 헤더가 다 오지 않았으면 헤더부터 남기고 나머지를 요구한다.
 				if(intBufLen < 30)
 				{
-					strRcvBuf = strRcvBuf.Substring(intStartPos);
+					strRcvBuf = Encoding.Default.GetString(bytRcvTot, intStartPos, intBufLen);
 					intRcvSize = 30 - intBufLen;
 					return;
 				}
 
-				strBuf			= strRcvBuf.Substring(intStartPos, 30);
+				strBuf			= Encoding.Default.GetString(bytRcvTot, intStartPos, 30);
 				// Header bytes 26 to 29 hold the body length as 4 decimal digits. A full message
 				// is 70 plus that body; for example "0050" means 120 bytes.
 				intBodyLen		= Convert.ToInt32(strBuf.Substring(26, 4));
 				intDataStartPos	= intBodyLen + 70;
 
-				// 완성본이 들어왔다면, Msg에 Off하여 입력함
-				if (bytRcvTot.Length >= intDataStartPos)
+				// 완성본이 들어왔다면, Msg에 Off하여 입력함 (헤더부터 센 길이로 본다)
+				if (intBufLen >= intDataStartPos)
 				{
 					string strCmp	= "";
 					byte[] bytCmp	= new Byte[intDataStartPos];
@@ -418,7 +432,7 @@ namespace CLTS
 						HmiSend(strCmp, bytCmp);
 					}
 
-					if(bytRcvTot.Length > intDataStartPos)
+					if(intBufLen > intDataStartPos)
 					{
 						// Bytes after the complete message are kept as the start of the next one,
 						// and the next read asks for that many bytes.
@@ -435,7 +449,7 @@ namespace CLTS
 				{
 					// For an incomplete message the next read asks for only the bytes still
 					// missing.
-					intRcvSize = intDataStartPos - bytRcvTot.Length;
+					intRcvSize = intDataStartPos - intBufLen;
 				}
 			}
 			catch (System.Exception e)
