@@ -36,11 +36,7 @@ namespace GalnoRo
             }
             finally
             {
-                // The opened subkeys are closed; the hive is the caller's.
-                for (int i = 1; i < regkeys.Length; i++)
-                {
-                    if (regkeys[i] != null) regkeys[i].Close();
-                }
+                CloseSubKeys(regkeys);
             }
         }
 
@@ -74,11 +70,17 @@ namespace GalnoRo
             }
             finally
             {
-                // The opened or created subkeys are closed; the hive is the caller's.
-                for (int i = 1; i < regkeys.Length; i++)
-                {
-                    if (regkeys[i] != null) regkeys[i].Close();
-                }
+                CloseSubKeys(regkeys);
+            }
+        }
+
+        // Closes the subkeys that RegistryRead or RegistryWrite opened or created; regkeys[0], the
+        // hive, is the caller's and stays open.
+        private static void CloseSubKeys(RegistryKey[] regkeys)
+        {
+            for (int i = 1; i < regkeys.Length; i++)
+            {
+                if (regkeys[i] != null) regkeys[i].Close();
             }
         }
     }
