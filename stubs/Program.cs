@@ -12,7 +12,7 @@ namespace Stubs
 {
 	static class Settings
 	{
-		// The ports of 002_CLTS/radio.ini [NETWORK].
+		// The ports of CLTS/radio.ini [NETWORK].
 		public const string IP = "127.0.0.1";
 		public const int L2_PORT = 6001, GW_DX_PORT = 6011, GW_DY1_PORT = 6012, GW_DY2_PORT = 6013,
 			GW_DZ1_PORT = 6014, GW_DZ2_PORT = 6015, GW_DIO_PORT = 6016, GW_HEIGHT_PLC_PORT = 6021, GW_PLC_CD_PORT = 6022;

@@ -12,7 +12,7 @@ namespace Stubs
 {
 	static class YardHost
 	{
-		// The YPPCS01 body after EQP_CD, in the order and widths of TcRcvJisi (002_CLTS/src/TcRcv.cs,
+		// The YPPCS01 body after EQP_CD, in the order and widths of TcRcvJisi (CLTS/src/TcRcv.cs,
 		// read by EditRcvJisi.TcEdit). '#' marks a number (right-aligned, '0' filled), "*10" ten
 		// fields NAME, NAME2..NAME10 (or NAME1..NAME10 when the name ends in 1).
 		const string LAYOUT = "OP_TP 1,SCHE_CD 8,SCHE_NAME 20,CR_OP_INDI_ID 18,CR_INDI_T_SHT #2,"

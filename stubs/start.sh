@@ -6,7 +6,7 @@ set -e
 cd "$(dirname "$0")/.."
 # No sound card: voice prompts go to the null device of stubs/alsa-null.conf
 [ -e /dev/snd ] || export ALSA_CONFIG_PATH="$PWD/stubs/alsa-null.conf"
-for project in stubs/Stubs.csproj 002_CLTS/CLTS.csproj; do
+for project in stubs/Stubs.csproj CLTS/CLTS.csproj; do
     dotnet build "$project" -nologo -v q > /tmp/clts-build.log || { cat /tmp/clts-build.log; exit 1; }
 done
 fifo=/tmp/clts-stubs.in
@@ -17,5 +17,5 @@ mono stubs/bin/Debug/net48/Stubs.exe < "$fifo" > /tmp/clts-stubs.log 2>&1 &
 stubs=$!
 trap 'kill $stubs $holder 2>/dev/null; rm -f "$fifo"' EXIT
 sleep 1
-cd 002_CLTS/bin/Debug/net48
+cd CLTS/bin/Debug/net48
 if [ -n "$DISPLAY" ]; then mono CLTS.exe; else xvfb-run -a -s "-screen 0 1024x768x24" mono CLTS.exe; fi

@@ -123,7 +123,7 @@ public class Screen : IDisposable
     /// <summary>The shipped radio.ini with the given KEY=VALUE lines replaced.</summary>
     public static string Ini(params string[] settings)
     {
-        string ini = File.ReadAllText(Path.Combine(BinDir, "..", "..", "..", "..", "002_CLTS", "radio.ini"));
+        string ini = File.ReadAllText(Path.Combine(BinDir, "..", "..", "..", "..", "CLTS", "radio.ini"));
         foreach (string setting in settings)
         {
             string key = setting.Substring(0, setting.IndexOf('='));
