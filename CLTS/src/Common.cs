@@ -26,7 +26,7 @@ namespace CLTS
         public static string strLaserXDir = "+";
         public static string strLaserYDir = "+";
         public static string strLaserYDir2 = "-";
-        public static string strDxtype = "";
+        public static string strDxType = "";
         public static string strDyType = "";
         public static int intGrabNum = 1;
         public static int intMaxDX;

@@ -142,7 +142,7 @@ namespace CLTS
         private LogManage log = new LogManage();
         public string SubHeader;
         public string CompleteCode;
-        public string sb_tergetHit;         // 목표 높이
+        public string sb_targetHit;         // 목표 높이
         public string sb_hit;               // 현재 높이
         public string op_mode;              // 0000 수동, 0001 자동, 0002 차상국
         public string sb_state;             // S/B 상태 (0 구동중, 1 정지)
@@ -156,7 +156,7 @@ namespace CLTS
             {
                 SubHeader = System.Text.Encoding.Default.GetString(tc.SubHeader);
                 CompleteCode = System.Text.Encoding.Default.GetString(tc.CompleteCode);
-                sb_tergetHit = System.Text.Encoding.Default.GetString(tc.sb_tergetHit);
+                sb_targetHit = System.Text.Encoding.Default.GetString(tc.sb_targetHit);
                 sb_hit = System.Text.Encoding.Default.GetString(tc.sb_hit);
                 op_mode = System.Text.Encoding.Default.GetString(tc.op_mode);
                 sb_state = System.Text.Encoding.Default.GetString(tc.sb_state);
@@ -175,7 +175,7 @@ namespace CLTS
         {
             SubHeader = "";
             CompleteCode = "";
-            sb_tergetHit = "";
+            sb_targetHit = "";
             sb_hit = "";
             op_mode = "";
             sb_state = "";

@@ -376,7 +376,7 @@ namespace CLTS
         /// 작업지시 좌표 표시
         /// 내림, 줍기, 1차소팅
         /// </summary>
-        public void NivigatorDisp()
+        public void NavigatorDisp()
 		{
 			try
 			{
@@ -683,7 +683,7 @@ namespace CLTS
 			}
 			catch (Exception ex)
 			{
-				strLogMsg = "NivigatorDisp()메서드 Exception Message[" + ex.Message.ToString() + "] ";
+				strLogMsg = "NavigatorDisp()메서드 Exception Message[" + ex.Message.ToString() + "] ";
 				log.LogErrorWrite(TASK, strLogMsg); 
 			}
 		}

@@ -9,47 +9,47 @@ namespace CLTS
 
         private void SetIrState()
         {
-            string strDownAddr = jisi.strUP_LOAD_LOC;
+            string strCheckPos = jisi.strUP_LOAD_LOC;
             if (Common.strJobState == "up") //회전판에서 내릴 중이면...
             {
-                strDownAddr = jisi.strUP_LOAD_LOC;
+                strCheckPos = jisi.strUP_LOAD_LOC;
             }
             else if (Common.strJobState == "down") //회전판에서 올릴 중이면...
             {
-                strDownAddr = jisi.strDOWN_LOAD_LOC;
+                strCheckPos = jisi.strDOWN_LOAD_LOC;
             }
 
             // On -1, neither lock label is touched, so it keeps whatever it last showed.
-            int zone4 = SeekMachineZone(strDownAddr);
-            if (zone4 == -1) return;
+            int nMachineCheckNum = SeekMachineZone(strCheckPos);
+            if (nMachineCheckNum == -1) return;
             if (mach_gbn == 0)
             {
                 // A status other than "L" or "R" leaves the label unchanged.
-                if (initIn.IL_STATUS[zone4] == "L") //지정 on
+                if (initIn.IL_STATUS[nMachineCheckNum] == "L") //지정 on
                 {
                     lbl_IL_Pick.BackColor = Color.LawnGreen; 
-                    if (initIn.IL_SIDE[zone4] == "L")
+                    if (initIn.IL_SIDE[nMachineCheckNum] == "L")
                         lbl_IL_Pick.Text = "L 설정";
-                    if (initIn.IL_SIDE[zone4] == "R")
+                    if (initIn.IL_SIDE[nMachineCheckNum] == "R")
                         lbl_IL_Pick.Text = "R 설정";
                 }
-                if (initIn.IL_STATUS[zone4] == "R") //지정 off
+                if (initIn.IL_STATUS[nMachineCheckNum] == "R") //지정 off
                 {
                     lbl_IL_Pick.BackColor = Color.DarkOrange; 
-                    if (initIn.IL_SIDE[zone4] == "L")
+                    if (initIn.IL_SIDE[nMachineCheckNum] == "L")
                         lbl_IL_Pick.Text = "L 해제";
-                    if (initIn.IL_SIDE[zone4] == "R")
+                    if (initIn.IL_SIDE[nMachineCheckNum] == "R")
                         lbl_IL_Pick.Text = "R 해제";
                 }
             }
 
             if (mach_gbn == 1)
             {
-                if (initIn.IL_STATUS[zone4] == "L") //지정 on
+                if (initIn.IL_STATUS[nMachineCheckNum] == "L") //지정 on
                 {
                     lbl_IL_Car.BackColor = Color.LawnGreen; lbl_IL_Car.Text = "설정";
                 }
-                if (initIn.IL_STATUS[zone4] == "R") //지정 off
+                if (initIn.IL_STATUS[nMachineCheckNum] == "R") //지정 off
                 {
                     lbl_IL_Car.BackColor = Color.DarkOrange; lbl_IL_Car.Text = "해제";
                 }

@@ -639,19 +639,19 @@ namespace CLTS
 		
 
 		/// <summary>
-		/// pilChek 0 (piler) and 1 (de-piler, scarfing) get the interlock header and proceed; any
+		/// pilCheck 0 (piler) and 1 (de-piler, scarfing) get the interlock header and proceed; any
 		/// other value, or a mach_gbn other than 0 or 1, returns 0 without sending. It returns 1
 		/// once the message is sent.
 		/// </summary>
-		public int OnOffTcEdit(int index, int req_gbn, int pilChek )
+		public int OnOffTcEdit(int index, int req_gbn, int pilCheck )
 		{
-			if( pilChek == 0 || pilChek == 1) 
+			if( pilCheck == 0 || pilCheck == 1) 
 			{
 				onoff.strHeader = Common.strSndHeader8;							// 인터락 HEADER
 			} 
 			else 
 			{
-				msgSet("인터락 설정 헤더 오류입니다. [" + pilChek.ToString() + "]","L");
+				msgSet("인터락 설정 헤더 오류입니다. [" + pilCheck.ToString() + "]","L");
 				return 0;
 			}
 			

@@ -138,7 +138,7 @@ namespace CLTS
                         //OFF 후 위치점 인입, OFF신호확인을 위해 지연
                         if (strPreTongKey.Equals("0") && Common.strTongKey.Equals("1"))
                         {
-                            NivigatorDisp();
+                            NavigatorDisp();
                             // The height at the key change becomes the reference for the automatic
                             // lowering test below (the "up" branch takes its own at the opposite
                             // key change). It also clears the 99999 sentinel.
@@ -380,15 +380,15 @@ namespace CLTS
                     if (initIn.IL_STATUS[nMachineCheckNum] != "L" )
                     {
                         Common.strPlcCD1 = "0";
-                        if (intAlramCount == 0)
+                        if (intAlarmCount == 0)
                         {
                             vs.VoiceOutPut(CONSTKEYCNT);
                         }
-                        intAlramCount++;
+                        intAlarmCount++;
 
-                        if (intAlramCount > 4)
+                        if (intAlarmCount > 4)
                         {
-                            intAlramCount = 0;
+                            intAlarmCount = 0;
                             return;
                         }
                     }
@@ -408,15 +408,15 @@ namespace CLTS
                 {
                     Common.strPlcCD1 = "0";
 
-                    if (intAlramCount == 0)
+                    if (intAlarmCount == 0)
                     {
                         vs.VoiceOutPut(CONSTKEYCNT);
                     }
-                    intAlramCount++;
+                    intAlarmCount++;
 
-                    if (intAlramCount > 4)
+                    if (intAlarmCount > 4)
                     {
-                        intAlramCount = 0;
+                        intAlarmCount = 0;
                         return;
                     }
                 }
@@ -431,7 +431,7 @@ namespace CLTS
                 Common.strPlcCD4 = "0";
                 Common.strPlcCD5 = "0";
 
-                intAlramCount = 0;
+                intAlarmCount = 0;
             }
          }
 
@@ -678,7 +678,7 @@ namespace CLTS
             {
                 Common.dblDZcal = System.Convert.ToDouble(initIn.GW_HEIGHT_NUM);
             }
-            Common.strDxtype = initIn.GW_DX_TYPE;
+            Common.strDxType = initIn.GW_DX_TYPE;
             Common.strDyType = initIn.GW_DY1_TYPE;
             Common.intGrabNum = System.Convert.ToInt32(initIn.GW_GRAB_NUM);
             Common.strPlcCD0 = initIn.ALARM_SOUND;
@@ -741,31 +741,31 @@ namespace CLTS
         }
 
 
-        private void msgSet(string msg, string setPlcae)
+        private void msgSet(string msg, string setPlace)
         {
             // Invoke blocks until the UI thread runs the update. This lets the overload be called
             // from socket threads.
             this.Invoke((MethodInvoker)(() =>
             {
-                if (setPlcae == "L")
+                if (setPlace == "L")
                 {
                     Local_Msg.Text = "[" + string.Format("{0:HH:mm:ss}", DateTime.Now) + "] " + msg;
                 }
-                else if (setPlcae == "S")
+                else if (setPlace == "S")
                 {
                     Sever_Msg.Text = "[" + string.Format("{0:HH:mm:ss}", DateTime.Now) + "] " + msg;
                 }
             }));
         }
-        private void msgSet(string setPlcae)
+        private void msgSet(string setPlace)
         {
             this.Invoke((MethodInvoker)(() =>
             {
-                if (setPlcae == "L")
+                if (setPlace == "L")
                 {
                     Local_Msg.Text = "[" + string.Format("{0:HH:mm:ss}", DateTime.Now) + "] " + Common.EventMsg1;
                 }
-                else if (setPlcae == "S")
+                else if (setPlace == "S")
                 {
                     Sever_Msg.Text = "[" + string.Format("{0:HH:mm:ss}", DateTime.Now) + "] " + Common.EventMsg1;
                 }
@@ -895,7 +895,7 @@ namespace CLTS
             lblTimer.Text = DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString();
             //buttons
             CrStatDisp();
-            NivigatorDisp();
+            NavigatorDisp();
 
             timer2.Enabled = true;
         }

@@ -349,7 +349,7 @@ namespace CLTS
         /// <summary>
         /// 크레인 Time Out시 오버 방향
         /// </summary>
-        public string strAlramDirection = "";
+        public string strAlarmDirection = "";
 
         /// <summary>
         /// 정상 Interlock송신한 Buffer numvber check
@@ -469,7 +469,7 @@ namespace CLTS
         /// <summary>
         /// 로그삭제 마지막 라인수
         /// </summary>
-        public int intAlramCount = 0;
+        public int intAlarmCount = 0;
         /// <summary>
         /// suceper,fine 판단 기준(mm)
         /// </summary>
@@ -1314,9 +1314,9 @@ namespace CLTS
         {
             // lblJisi is filled by ControlCreate during Load; calling this earlier throws on the
             // null entries.
-            foreach (Label btnjsi in lblJisi)
+            foreach (Label lbljsi in lblJisi)
             {
-                btnjsi.ForeColor = color;
+                lbljsi.ForeColor = color;
             }
         }
         #endregion
@@ -1445,7 +1445,7 @@ namespace CLTS
                 ControlCreate();
                 #endregion
                 //# Data 초기화
-                Iitialize();
+                Initialize();
 
                 //# 화면 panel
                 System.Resources.ResourceManager res = new System.Resources.ResourceManager(typeof(HmiScreen));
@@ -1508,11 +1508,11 @@ namespace CLTS
         }
         #endregion
 
-        #region Iitialize, 데이터 초기화
+        #region Initialize, 데이터 초기화
         /// <summary>
         /// 데이터 전체 초기화
         /// </summary>
-        private void Iitialize()
+        private void Initialize()
         {
             #region Step 14. 서버수신/송신 테이블 Clear
             // Received structures are cleared first, then send buffers, then DataClear, which

@@ -126,9 +126,9 @@ namespace CLTS
                 // carries on either way. If an exception is thrown it stays as it was.
                 timer4.Enabled = true;
             }
-            catch (Exception eotest)
+            catch (Exception ex)
             {
-                strLogMsg = "PLC 화면수신이벤트 Exception Message[" + eotest.Message.ToString() + "] StackTrace[" + eotest.StackTrace.ToString() + "]";
+                strLogMsg = "PLC 화면수신이벤트 Exception Message[" + ex.Message.ToString() + "] StackTrace[" + ex.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
             }
         }
@@ -241,9 +241,9 @@ namespace CLTS
                         break;
                 }
             }
-            catch (Exception eotest)
+            catch (Exception ex)
             {
-                strLogMsg = "PLC CD 화면수신이벤트 Exception Message[" + eotest.Message.ToString() + "] StackTrace[" + eotest.StackTrace.ToString() + "]";
+                strLogMsg = "PLC CD 화면수신이벤트 Exception Message[" + ex.Message.ToString() + "] StackTrace[" + ex.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
             }
         }
@@ -421,9 +421,9 @@ namespace CLTS
                 ClearVarList();
                 intJisiDx = Common.intDX;
             }
-            catch (Exception eotest)
+            catch (Exception ex)
             {
-                strLogMsg = "초기정보설정 표시 Exception Message[" + eotest.Message.ToString() + "] StackTrace[" + eotest.StackTrace.ToString() + "]";
+                strLogMsg = "초기정보설정 표시 Exception Message[" + ex.Message.ToString() + "] StackTrace[" + ex.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
             }
 
@@ -613,9 +613,9 @@ namespace CLTS
                     }
                 }
             }
-            catch (Exception eotest)
+            catch (Exception ex)
             {
-                strLogMsg = "작업지시 표시 Exception Message[" + eotest.Message.ToString() + "] StackTrace[" + eotest.StackTrace.ToString() + "]";
+                strLogMsg = "작업지시 표시 Exception Message[" + ex.Message.ToString() + "] StackTrace[" + ex.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
             }
         }
@@ -633,10 +633,10 @@ namespace CLTS
                 lblTongMode_State.Text = "SLAB TONG 통신이상";
                 return;     // 통신이상 표시를 아래 상태 표시가 덮지 않게 한다
             }
-            lbl_Soft_LOCATION_TARGET.Text = String.Format("{0:#0}", Convert.ToInt32(SbPlc.sb_tergetHit));
+            lbl_Soft_LOCATION_TARGET.Text = String.Format("{0:#0}", Convert.ToInt32(SbPlc.sb_targetHit));
             lbl_Soft_LOCATION_NOW.Text = String.Format("{0:#0}", Convert.ToInt32(SbPlc.sb_hit));
             // The current lift label turns orange when the current value equals the target.
-            if (SbPlc.sb_tergetHit == SbPlc.sb_hit)
+            if (SbPlc.sb_targetHit == SbPlc.sb_hit)
             {
                 lbl_Soft_LOCATION_NOW.BackColor = System.Drawing.Color.DarkOrange;
             }
@@ -801,9 +801,9 @@ namespace CLTS
                 }
                 msgSet(msgText, "S");
             }
-            catch (Exception eotest)
+            catch (Exception ex)
             {
-                strLogMsg = "파일러 설비상태 표시 Exception Message[" + eotest.Message.ToString() + "] StackTrace[" + eotest.StackTrace.ToString() + "]";
+                strLogMsg = "파일러 설비상태 표시 Exception Message[" + ex.Message.ToString() + "] StackTrace[" + ex.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
             }
         }

@@ -39,9 +39,9 @@ namespace CLTS
 			try
 			{
 				string sData = Convert.ToString(strData);
-				int strLen = Convert.ToString(sData).Length;
+				int intLen = Convert.ToString(sData).Length;
 
-				switch(strLen)
+				switch(intLen)
 				{
 					case 14:
 						// Length 14 is read as yyyyMMddHHmmss: "20240131235959" becomes 2024-01-31
@@ -96,31 +96,31 @@ namespace CLTS
 		/// 문자열을 bool로 형변환시킴
 		/// 지정된 기본 값을 반환함.
 		/// </summary>
-		public bool IsBooleanFormat(object strData,bool bDefult)
+		public bool IsBooleanFormat(object strData,bool bDefault)
 		{
-			return IsBooleanValidate(Convert.ToString(strData),bDefult);
+			return IsBooleanValidate(Convert.ToString(strData),bDefault);
 		}
 
 		/// <summary>
 		/// 문자열을 bool로 형변환시킴
 		/// 변환할 수 없거나 빈 문자열이면 지정된 기본값을 반환함.
 		/// </summary>
-		public bool IsBooleanValidate(string strData, bool bDefult)
+		public bool IsBooleanValidate(string strData, bool bDefault)
 		{
 			try
 			{
 				// A null string throws inside the try, so null also yields the default.
 				if(strData.Equals(""))
 				{
-					return bDefult;
+					return bDefault;
 				}
 				bool bRet = Convert.ToBoolean(strData);
-				bDefult = bRet;
+				bDefault = bRet;
 				
 			}
 			catch{}
 
-			return bDefult;
+			return bDefault;
 		}
 		/// <summary>
 		/// string 숫자를 int형으로 변환함. defult 값은 0이다.

@@ -228,7 +228,7 @@ namespace CLTS
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)] public byte[] DataLength;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)] public byte[] CompleteCode;   // "0000" 정상
 
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)] public byte[] sb_tergetHit;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)] public byte[] sb_targetHit;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)] public byte[] sb_hit;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)] public byte[] op_mode;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)] public byte[] sb_state;
