@@ -241,9 +241,7 @@ namespace CLTS
 
 		public bool SocketConn(int intFlag)
 		{
-			bool bRtnFlag = false;
-
-			return bRtnFlag;
+			return false;
 		}
 
 		/***************************************************************************
@@ -331,7 +329,7 @@ namespace CLTS
 							// example "000003E8" gives 1000, and with cal 1.0 and offset 5 the
 							// result is 1005.
 							int intRaw = Convert.ToInt32(strRecv, 16);	// intDZ 에는 보정된 값만 넣는다
-							Common.intDZ = Convert.ToInt32(Convert.ToDouble(intRaw) * Common.dblDZcal) + Common.intLaserZRevision1;
+							Common.intDZ = Convert.ToInt32(intRaw * Common.dblDZcal) + Common.intLaserZRevision1;
 						}
 						finally
 						{

@@ -290,7 +290,7 @@ namespace CLTS
                             // A value above 7FFFFFFF wraps negative; characters that are not hex
                             // throw, and the reader closes and reconnects.
                             int intRaw = Convert.ToInt32(strRcvMsg, 16);     // intDZ2 에는 보정된 값만 넣는다
-                            Common.intDZ2 = Convert.ToInt32( Convert.ToDouble(intRaw) * Common.dblDZcal ) + Common.intLaserZRevision2;
+                            Common.intDZ2 = Convert.ToInt32( intRaw * Common.dblDZcal ) + Common.intLaserZRevision2;
                         }
                         // Resetting the counter signals that fresh data arrived.
                         Common.intDzRcvCnt2 = 0;

@@ -628,11 +628,9 @@ namespace CLTS
 		private void CranePosiSend()
 		{
 			
-			string strTemp = "";
 			CraneXYTcEdit();
 			// The record is formatted and sent first, then cleared for the next position report.
-			strTemp = crposi.TcEdit();
-			TcpSend(strTemp);	
+			TcpSend(crposi.TcEdit());	
 			crposi.TcClear();		
 			
 		}
@@ -701,8 +699,7 @@ namespace CLTS
 				return 0;
 			}
 
-			string strTemp = onoff.TcEdit();
-			TcpSend(strTemp);
+			TcpSend(onoff.TcEdit());
 
 			return 1;
 		}

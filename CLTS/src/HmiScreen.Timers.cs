@@ -84,27 +84,27 @@ namespace CLTS
                     // display states from one timer tick to the next.
                     if (bPickBlink == false)
                     {
-                        targetCr.PickDisp((int)jisi.intUP_CVRING_ALW, (int)jisi.intUP_CSW_ALW1, true, (int)jisi.intCR_INDI_T_SHT);
+                        targetCr.PickDisp(jisi.intUP_CVRING_ALW, jisi.intUP_CSW_ALW1, true, jisi.intCR_INDI_T_SHT);
                         bPickBlink = true;
                     }
                     else
                     {
-                        targetCr.PickDisp((int)jisi.intUP_CVRING_ALW, (int)jisi.intUP_CSW_ALW1, false, (int)jisi.intCR_INDI_T_SHT);
+                        targetCr.PickDisp(jisi.intUP_CVRING_ALW, jisi.intUP_CSW_ALW1, false, jisi.intCR_INDI_T_SHT);
                         bPickBlink = false;
                     }
 
                     // The second grab's marker blinks on its own flag, so both grabs keep separate
                     // phases.
-                    if ((int)Common.intGrabNum == 2)
+                    if (Common.intGrabNum == 2)
                     {
                         if (bPickBlink2 == false)
                         {
-                            targetCr.PickDisp2((int)jisi.intUP_CVRING_ALW, (int)jisi.intUP_CSW_ALW2, true, (int)jisi.intCR_INDI_T_SHT);
+                            targetCr.PickDisp2(jisi.intUP_CVRING_ALW, jisi.intUP_CSW_ALW2, true, jisi.intCR_INDI_T_SHT);
                             bPickBlink2 = true;
                         }
                         else
                         {
-                            targetCr.PickDisp2((int)jisi.intUP_CVRING_ALW, (int)jisi.intUP_CSW_ALW2, false, (int)jisi.intCR_INDI_T_SHT);
+                            targetCr.PickDisp2(jisi.intUP_CVRING_ALW, jisi.intUP_CSW_ALW2, false, jisi.intCR_INDI_T_SHT);
                             bPickBlink2 = false;
                         }
                     }
@@ -113,10 +113,10 @@ namespace CLTS
                 {
                     // Outside the tolerance box the marker is drawn steadily in the "true" state
                     // and the blink flags are left as they are.
-                    targetCr.PickDisp((int)jisi.intUP_CVRING_ALW, (int)jisi.intUP_CSW_ALW1, true, (int)jisi.intCR_INDI_T_SHT);
-                    if ((int)Common.intGrabNum == 2)
+                    targetCr.PickDisp(jisi.intUP_CVRING_ALW, jisi.intUP_CSW_ALW1, true, jisi.intCR_INDI_T_SHT);
+                    if (Common.intGrabNum == 2)
                     {
-                        targetCr.PickDisp2((int)jisi.intUP_CVRING_ALW, (int)jisi.intUP_CSW_ALW2, true, (int)jisi.intCR_INDI_T_SHT);
+                        targetCr.PickDisp2(jisi.intUP_CVRING_ALW, jisi.intUP_CSW_ALW2, true, jisi.intCR_INDI_T_SHT);
                     }
                 }
             }
@@ -159,44 +159,44 @@ namespace CLTS
 
                     if (bPutBlink == false)
                     {
-                        targetCr.PutDisp((int)jisi.intDOWN_CVRING_ALW, (int)jisi.intDOWN_CSW_ALW1,  true);
+                        targetCr.PutDisp(jisi.intDOWN_CVRING_ALW, jisi.intDOWN_CSW_ALW1,  true);
                         bPutBlink = true;
                     }
                     else
                     {
-                        targetCr.PutDisp((int)jisi.intDOWN_CVRING_ALW, (int)jisi.intDOWN_CSW_ALW1,  false);
+                        targetCr.PutDisp(jisi.intDOWN_CVRING_ALW, jisi.intDOWN_CSW_ALW1,  false);
                         bPutBlink = false;
                     }
 
-                    if ((int)Common.intGrabNum == 2)
+                    if (Common.intGrabNum == 2)
                     {
                         if (bPutBlink2 == false)
                         {
-                            targetCr.PutDisp2((int)jisi.intDOWN_CVRING_ALW, (int)jisi.intDOWN_CSW_ALW2,  true);
+                            targetCr.PutDisp2(jisi.intDOWN_CVRING_ALW, jisi.intDOWN_CSW_ALW2,  true);
                             bPutBlink2 = true;
                         }
                         else
                         {
-                            targetCr.PutDisp2((int)jisi.intDOWN_CVRING_ALW, (int)jisi.intDOWN_CSW_ALW2,  false);
+                            targetCr.PutDisp2(jisi.intDOWN_CVRING_ALW, jisi.intDOWN_CSW_ALW2,  false);
                             bPutBlink2 = false;
                         }
                     }
                 }
                 else
                 {
-                    targetCr.PutDisp((int)jisi.intDOWN_CVRING_ALW, (int)jisi.intDOWN_CSW_ALW1, true);
-                    if ((int)Common.intGrabNum == 2)
+                    targetCr.PutDisp(jisi.intDOWN_CVRING_ALW, jisi.intDOWN_CSW_ALW1, true);
+                    if (Common.intGrabNum == 2)
                     {
-                        targetCr.PutDisp2((int)jisi.intDOWN_CVRING_ALW, (int)jisi.intDOWN_CSW_ALW2, true);
+                        targetCr.PutDisp2(jisi.intDOWN_CVRING_ALW, jisi.intDOWN_CSW_ALW2, true);
                     }
                 }
             }
             else if (Common.strJobState == "R?")
             {
-                targetCr.ReadyDisp((int)jisi.intUP_CVRING_ALW, (int)jisi.intUP_CSW_ALW1, true);
-                if ((int)Common.intGrabNum == 2)
+                targetCr.ReadyDisp(jisi.intUP_CVRING_ALW, jisi.intUP_CSW_ALW1, true);
+                if (Common.intGrabNum == 2)
                 {
-                    targetCr.ReadyDisp((int)jisi.intUP_CVRING_ALW, (int)jisi.intUP_CSW_ALW2, true);
+                    targetCr.ReadyDisp(jisi.intUP_CVRING_ALW, jisi.intUP_CSW_ALW2, true);
                 }
             }
             else
@@ -559,28 +559,27 @@ namespace CLTS
             string strPlcMessage;
             int intPlcValue;
 
-           string TestMsg = textBox1.Text;
             // These are bench inputs typed into textBox1. "3" and "4" jump the position to the
             // pick or drop target, "5" plays voice 1, and "9" opens the communication status form.
-            switch (TestMsg)
+            switch (textBox1.Text)
             {
                 case "1":
                     break;
                 case "2":
                     break;
                 case "3":
-                    Common.intDX = (int)jisi.intUP_CVRING_ALW;
-                    Common.intDY = (int)jisi.intUP_CSW_ALW1;
-                    Common.intDZ = (int)jisi.intUP_HEIT;
-                    Common.intDY2 = (int)jisi.intUP_CSW_ALW2;
-                    Common.intDZ2 = (int)jisi.intUP_HEIT;
+                    Common.intDX = jisi.intUP_CVRING_ALW;
+                    Common.intDY = jisi.intUP_CSW_ALW1;
+                    Common.intDZ = jisi.intUP_HEIT;
+                    Common.intDY2 = jisi.intUP_CSW_ALW2;
+                    Common.intDZ2 = jisi.intUP_HEIT;
                     break;
                 case "4":
-                    Common.intDX = (int)jisi.intDOWN_CVRING_ALW;
-                    Common.intDY = (int)jisi.intDOWN_CSW_ALW1;
-                    Common.intDZ = (int)jisi.intDOWN_HEIT;
-                    Common.intDY2 = (int)jisi.intDOWN_CSW_ALW2;
-                    Common.intDZ2 = (int)jisi.intDOWN_HEIT;
+                    Common.intDX = jisi.intDOWN_CVRING_ALW;
+                    Common.intDY = jisi.intDOWN_CSW_ALW1;
+                    Common.intDZ = jisi.intDOWN_HEIT;
+                    Common.intDY2 = jisi.intDOWN_CSW_ALW2;
+                    Common.intDZ2 = jisi.intDOWN_HEIT;
                     break;
                 case "5":
                     vs.VoiceOutPut(1);
@@ -712,9 +711,7 @@ namespace CLTS
         /// </summary>
         public string DateTimeToString()
         {
-             string DT = string.Format("{0:yyyyMMddHHmmss}", DateTime.Now);
-            
-              return DT;
+            return string.Format("{0:yyyyMMddHHmmss}", DateTime.Now);
         }
         /// <summary>
         /// 현재 일자를 문자형으로 리턴한다. (yyyy/MM/dd) 
@@ -724,9 +721,7 @@ namespace CLTS
 
             // The slashes are joined as literal text, so the date separator does not depend on the
             // culture settings.
-            string D = string.Format("{0:yyyy}", DateTime.Now) + "/" + string.Format("{0:MM}", DateTime.Now) + "/" + string.Format("{0:dd}",DateTime.Now);
-
-            return D;
+            return string.Format("{0:yyyy}", DateTime.Now) + "/" + string.Format("{0:MM}", DateTime.Now) + "/" + string.Format("{0:dd}",DateTime.Now);
         }
 
         /// <summary>
@@ -734,10 +729,7 @@ namespace CLTS
         /// </summary>
         public string TimeToString()
         {
-
-            string T = string.Format("{0:HH:mm:ss}", DateTime.Now);
-
-            return T;
+            return string.Format("{0:HH:mm:ss}", DateTime.Now);
         }
 
 

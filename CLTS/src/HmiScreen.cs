@@ -1425,8 +1425,7 @@ namespace CLTS
 
                 #region versionup 줄수 == 740 line
                 //# 프로그램 시작 로그 저장
-                string startMsg = this.Text + "프로그램 시작";
-                log.LogWrite(TASK, startMsg);
+                log.LogWrite(TASK, this.Text + "프로그램 시작");
                 #endregion
 
                 //# 크레인 번호 전역변수에 설정
@@ -1447,8 +1446,6 @@ namespace CLTS
                 //# Data 초기화
                 Initialize();
 
-                //# 화면 panel
-                System.Resources.ResourceManager res = new System.Resources.ResourceManager(typeof(HmiScreen));
                 //# 크레인 좌표객체 생성
                 targetCr = new LocationDisp(pnlCrane, imageList2);
                 //# 왼쪽 임팩트 크레인 객체 생성

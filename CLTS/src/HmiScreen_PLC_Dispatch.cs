@@ -864,7 +864,6 @@ namespace CLTS
         private void Key_Click(object sender, EventArgs e)
         {
             // Each key carries its value in Tag, which must not be null. A blank Tag is ignored.
-            string name = ((Button)sender).Name.ToString();
             string value = ((Button)sender).Tag.ToString();
 
             if (!value.Trim().Equals(""))
@@ -875,7 +874,6 @@ namespace CLTS
 
         private void btnNO1_BGY_STOP_Click(object sender, EventArgs e)
         {
-            string Str_TelegramCmd = "";
             // The first six characters of the button text are the target of the stop command, so
             // the text must be at least six characters long.
             string Str_Cmd = btnNO1_BGY_STOP.Text.Substring(0, 6);
@@ -885,69 +883,55 @@ namespace CLTS
             tcstop.TcClear();
             TcStopTcEdit(Str_Cmd);
 
-            Str_TelegramCmd = tcstop.TcEdit();
-
-            TcpSend(Str_TelegramCmd);
+            TcpSend(tcstop.TcEdit());
             log.EventMsg("1012");
             msgSet(Common.EventMsg1, "L");
         }
 
         private void btnNO2_BGY_STOP_Click(object sender, EventArgs e)
         {
-            string Str_TelegramCmd = "";
             string Str_Cmd = btnNO2_BGY_STOP.Text.Substring(0, 6);
 
             tcstop.TcClear();
             TcStopTcEdit(Str_Cmd);
 
-            Str_TelegramCmd = tcstop.TcEdit();
-
-            TcpSend(Str_TelegramCmd);
+            TcpSend(tcstop.TcEdit());
             log.EventMsg("1012");
             msgSet(Common.EventMsg1, "L");
         }
 
         private void btnNO3_BGY_STOP_Click(object sender, EventArgs e)
         {
-            string Str_TelegramCmd = "";
             string Str_Cmd = btnNO3_BGY_STOP.Text.Substring(0, 6);
 
             tcstop.TcClear();
             TcStopTcEdit(Str_Cmd);
 
-            Str_TelegramCmd = tcstop.TcEdit();
-
-            TcpSend(Str_TelegramCmd);
+            TcpSend(tcstop.TcEdit());
             log.EventMsg("1012");
             msgSet(Common.EventMsg1, "L");
         }
 
         private void btnNO4_BGY_STOP_Click(object sender, EventArgs e)
         {
-            string Str_TelegramCmd = "";
             string Str_Cmd = btnNO4_BGY_STOP.Text.Substring(0, 6);
 
             tcstop.TcClear();
             TcStopTcEdit(Str_Cmd);
 
-            Str_TelegramCmd = tcstop.TcEdit();
-
-            TcpSend(Str_TelegramCmd);
+            TcpSend(tcstop.TcEdit());
             log.EventMsg("1012");
             msgSet(Common.EventMsg1, "L");
         }
 
         private void btnNO5_BGY_STOP_Click(object sender, EventArgs e)
         {
-            string Str_TelegramCmd = "";
             string Str_Cmd = btnNO5_BGY_STOP.Text.Substring(0, 6);
 
             tcstop.TcClear();
             TcStopTcEdit(Str_Cmd);
 
-            Str_TelegramCmd = tcstop.TcEdit();
-
-            TcpSend(Str_TelegramCmd);
+            TcpSend(tcstop.TcEdit());
             log.EventMsg("1012");
             msgSet(Common.EventMsg1, "L");
         }

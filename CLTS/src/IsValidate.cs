@@ -39,7 +39,7 @@ namespace CLTS
 			try
 			{
 				string sData = Convert.ToString(strData);
-				int intLen = Convert.ToString(sData).Length;
+				int intLen = sData.Length;
 
 				switch(intLen)
 				{
@@ -114,8 +114,7 @@ namespace CLTS
 				{
 					return bDefault;
 				}
-				bool bRet = Convert.ToBoolean(strData);
-				bDefault = bRet;
+				bDefault = Convert.ToBoolean(strData);
 				
 			}
 			catch{}
@@ -180,8 +179,7 @@ namespace CLTS
 
 				if(reg.IsMatch(strData))
 				{
-					double dblRet = Convert.ToDouble(strData);
-					dblDefault = dblRet;
+					dblDefault = Convert.ToDouble(strData);
 				}
 			}
 			catch{}

@@ -242,8 +242,7 @@ namespace CLTS
 
                     m_Stream.Write(bytTcpData, 0, bytTcpData.Length);
                     // The log label comes from the first 7 characters of the message.
-                    string x = PlcSendLog(bytTcpData.Length, sndMsg);
-                    strLogMsg = x + " SIZE[" + bytTcpData.Length.ToString().PadLeft(3) + "] [" + sndMsg + "]";
+                    strLogMsg = PlcSendLog(bytTcpData.Length, sndMsg) + " SIZE[" + bytTcpData.Length.ToString().PadLeft(3) + "] [" + sndMsg + "]";
                     log.LogPlcSBIFWrite(TASK, strLogMsg);
                     LogSend(strLogMsg);
                     return true;
@@ -404,9 +403,7 @@ namespace CLTS
                     byte[] bytCommand = new byte[intReadPos];
                     strCommand = Encoding.Default.GetString(buf, intReadStartPos, intReadPos);
                     bytCommand = Encoding.Default.GetBytes(strCommand);
-                    string x = TcpRecvLog(7, strCommand.Substring(0, 7));
-
-                    strLogMsg = x + " SIZE[" + bytCommand.Length.ToString().PadLeft(3) + "] [" + strCommand + "]";
+                    strLogMsg = TcpRecvLog(7, strCommand.Substring(0, 7)) + " SIZE[" + bytCommand.Length.ToString().PadLeft(3) + "] [" + strCommand + "]";
                     log.LogPlcSBIFWrite(TASK, strLogMsg);
 
                     strRcvBuf = "";

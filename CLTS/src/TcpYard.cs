@@ -221,9 +221,7 @@ namespace CLTS
 
 		public bool SocketConn(int intFlag)
 		{
-			bool bRtnFlag = false;
-
-			return bRtnFlag;
+			return false;
 		}
 
 		/***************************************************************************
@@ -249,8 +247,7 @@ namespace CLTS
 				try
 				{
 					m_Stream.Write(buffer, 0, buffer.Length);
-					string strSndBuf	= TcpSendLog(buffer.Length, sndMsg);
-					strLogMsg	= strSndBuf + " SIZE[" + buffer.Length.ToString().PadLeft(3) + "] [" + sndMsg + "]";
+					strLogMsg	= TcpSendLog(buffer.Length, sndMsg) + " SIZE[" + buffer.Length.ToString().PadLeft(3) + "] [" + sndMsg + "]";
 					// YPPCR07 position reports go to the interface log, which keeps them out of
 					// the main log. This requires sndMsg to be at least 7 characters long.
 					if(sndMsg.Substring(0, 7).Equals("YPPCR07"))	log.LogTcpIFWrite(TASK, strLogMsg);
@@ -284,15 +281,15 @@ namespace CLTS
 				while(m_Stream != null)
 				{
 					byte[] bytRecv	= new byte[intRcvSize];
-					int intRecvSize	= m_Stream.Read(bytRecv, 0, bytRecv.Length);
+					int intReadSize	= m_Stream.Read(bytRecv, 0, bytRecv.Length);
 
 					// A read of 0 bytes means the host closed the link, so the code reconnects and
 					// ends this receive thread; SocketConn then starts a new one.
-					if(intRecvSize <= 0)
+					if(intReadSize <= 0)
 					{
-						strLogMsg	= "BYTE[" + intRecvSize + "]";
+						strLogMsg	= "BYTE[" + intReadSize + "]";
 						log.LogTcpIFWrite(TASK, strLogMsg);
-						TcpRecvLog(intRecvSize, "".PadRight(7));
+						TcpRecvLog(intReadSize, "".PadRight(7));
 						SocketClose();
 						Thread.Sleep(CONSTRCVSIZE);
 						SocketConn();
@@ -306,13 +303,12 @@ namespace CLTS
 						if(bytRecv[i] == 0x00) bytRecv[i] = 0x20;
 					}
 
-					char[] chrRecv		= new char[intRecvSize];
-					string strRecvBuf	= new string(chrRecv, 0, m_Decoder.GetChars(bytRecv, 0, intRecvSize, chrRecv, 0));
-					string strLog		= TcpRecvLog(intRecvSize, strRecvBuf);
-					strLogMsg	= strLog + " SIZE[" + intRecvSize.ToString().PadLeft(3) + "] [" + strRecvBuf + "]";
+					char[] chrRecv		= new char[intReadSize];
+					string strRcvMsg	= new string(chrRecv, 0, m_Decoder.GetChars(bytRecv, 0, intReadSize, chrRecv, 0));
+					strLogMsg	= TcpRecvLog(intReadSize, strRcvMsg) + " SIZE[" + intReadSize.ToString().PadLeft(3) + "] [" + strRcvMsg + "]";
 					log.LogTcpIFWrite(TASK, strLogMsg);
 					LogSend(strLogMsg);
-					RcvMsgEdit(intRecvSize, strRecvBuf);
+					RcvMsgEdit(intReadSize, strRcvMsg);
 				}
 			}
 			// 리모트 호스트가 강제로 끊었을 시 이 Exception이 발생한다.
@@ -426,8 +422,7 @@ namespace CLTS
 					// forwarded to the HMI. Other complete messages are dropped silently.
 					if(strCmp.Substring(70, 6).Equals(Common.strCraneNo))
 					{
-						string strLog	= TcpRecvLog(7, strCmp.Substring(0, 7));
-						strLogMsg	= strLog + " SIZE[" + bytCmp.Length.ToString().PadLeft(3) + "] [" + strCmp + "]";
+						strLogMsg	= TcpRecvLog(7, strCmp.Substring(0, 7)) + " SIZE[" + bytCmp.Length.ToString().PadLeft(3) + "] [" + strCmp + "]";
 						log.LogWrite(TASK, strLogMsg);
 						HmiSend(strCmp, bytCmp);
 					}
