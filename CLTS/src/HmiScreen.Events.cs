@@ -22,7 +22,7 @@ namespace CLTS
             // On -1, neither lock label is touched, so it keeps whatever it last showed.
             int nMachineCheckNum = SeekMachineZone(strCheckPos);
             if (nMachineCheckNum == -1) return;
-            if (mach_gbn == 0)
+            if (mach_gbn == PILER)
             {
                 // A status other than "L" or "R" leaves the label unchanged.
                 if (initIn.IL_STATUS[nMachineCheckNum] == "L") //지정 on
@@ -43,7 +43,7 @@ namespace CLTS
                 }
             }
 
-            if (mach_gbn == 1)
+            if (mach_gbn == DEPILER)
             {
                 if (initIn.IL_STATUS[nMachineCheckNum] == "L") //지정 on
                 {
@@ -66,9 +66,9 @@ namespace CLTS
             // prefix, 1 for DAPU01, -1 for anything else. SetIrState reads it right after the
             // call.
             if ("DAPU02" == addr.Substring(0, 6))
-                mach_gbn = 0; //이씨 상하
+                mach_gbn = PILER; //이씨 상하
             else if ("DAPU01" == addr.Substring(0, 6))
-                mach_gbn = 1; //차량 상하
+                mach_gbn = DEPILER; //차량 상하
             else
             {
                 mach_gbn = -1; //둘다 아니면...
@@ -137,7 +137,7 @@ namespace CLTS
                 DialogResult result = MessageBox.Show("높이값 '0'으로 리셋하겠습니까?", "높이값 초기화", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (result == DialogResult.Yes)
                 {
-                    DzSend("\u0002" + "0100030050" + "100\u0003" + "5");
+                    DzSend(STX + "0100030050" + "100" + ETX + "5");
                 }
             }
         }
@@ -152,7 +152,7 @@ namespace CLTS
                 {
                     // This sends the same frame as the first reset button, but through the second
                     // sender.
-                    DzSend2("\u0002" + "0100030050" + "100\u0003" + "5");
+                    DzSend2(STX + "0100030050" + "100" + ETX + "5");
                 }
             }
         }

@@ -271,7 +271,7 @@ namespace CLTS
 			if(initIn.IL_STATUS[i] == "L")		// 인터락 설정 상태이면 해제
 			{
 				onoff.LOCK_CODE = "R";
-				if(OnOffTcEdit(i, 2, 0) == 0) return;	// 거부되면 OnOffTcEdit의 메세지를 남긴다
+				if(OnOffTcEdit(i, UNLOCK, PILER) == 0) return;	// 거부되면 OnOffTcEdit의 메세지를 남긴다
 				log.EventMsg(initIn.IL_EQP_CD[i] + " 파일러 인터락 해제 요청되었습니다");
 				msgSet(Common.EventMsg1,"L");
 				return;
@@ -279,7 +279,7 @@ namespace CLTS
 			else if(initIn.IL_STATUS[i] == "R")	// 인터락 해제 상태이면 설정
 			{
 				onoff.LOCK_CODE = "L";
-				if(OnOffTcEdit(i, 1, 0) == 0) return;	// 거부되면 OnOffTcEdit의 메세지를 남긴다
+				if(OnOffTcEdit(i, LOCK, PILER) == 0) return;	// 거부되면 OnOffTcEdit의 메세지를 남긴다
 				log.EventMsg(initIn.IL_EQP_CD[i] + " 파일러 인터락 설정 요청되었습니다");
 				msgSet(Common.EventMsg1,"L");
 				return;
@@ -309,7 +309,7 @@ namespace CLTS
 			if(initIn.IL_STATUS[i] == "L")		// 인터락 설정 상태이면 해제
 			{
 				onoff.LOCK_CODE = "R";
-				if(OnOffTcEdit(i, 2, 1) == 0) return;	// 거부되면 OnOffTcEdit의 메세지를 남긴다
+				if(OnOffTcEdit(i, UNLOCK, DEPILER) == 0) return;	// 거부되면 OnOffTcEdit의 메세지를 남긴다
 				log.EventMsg(initIn.IL_EQP_CD[i] + " 디파일러 인터락 해제 요청되었습니다");
 				msgSet(Common.EventMsg1,"L");
 				return;
@@ -317,7 +317,7 @@ namespace CLTS
 			else if(initIn.IL_STATUS[i] == "R")	// 인터락 해제 상태이면 설정
 			{
 				onoff.LOCK_CODE = "L";
-				if(OnOffTcEdit(i, 1, 1) == 0) return;	// 거부되면 OnOffTcEdit의 메세지를 남긴다
+				if(OnOffTcEdit(i, LOCK, DEPILER) == 0) return;	// 거부되면 OnOffTcEdit의 메세지를 남긴다
 				log.EventMsg(initIn.IL_EQP_CD[i] + " 디파일러 인터락 설정 요청되었습니다");
 				msgSet(Common.EventMsg1,"L");
 				return;
@@ -341,7 +341,7 @@ namespace CLTS
 				msgSet(Common.EventMsg1,"L");
 				return;
 			}
-			int inCheck = 0;
+			int inCheck = ZONE_OUT;
 			// Zone bounds are widened by the offset on both sides and compared strictly. With
 			// start 1000, end 2000 and offset 50, DX passes from 951 to 2049.
 			if(Common.intDX > Convert.ToInt32(initIn.CROSS_CRD_START[i]) - Convert.ToInt32(initIn.CROSS_CRD_OFFSET[i]) 
@@ -349,26 +349,26 @@ namespace CLTS
 				&& Common.intDY > Convert.ToInt32(initIn.FORWARD_CRD_START[i]) - Convert.ToInt32(initIn.FORWARD_CRD_OFFSET[i])
 				&& Common.intDY < Convert.ToInt32(initIn.FORWARD_CRD_END[i]) + Convert.ToInt32(initIn.FORWARD_CRD_OFFSET[i]))
 			{
-				inCheck = 1;
+				inCheck = ZONE_IN;
 			}
 			else
 			{
-				inCheck = 0;
+				inCheck = ZONE_OUT;
 			}
 			
 
 			// The request depends on the crane position, not on the current interlock state:
 			// inside the zone it always asks to set, outside it always asks to release.
-			if(inCheck == 1)	// 레일아래 존재시 설정요청
+			if(inCheck == ZONE_IN)	// 레일아래 존재시 설정요청
 			{
-				if(OnOffTcEdit(i, 1, 1) == 0) return;	// 거부되면 OnOffTcEdit의 메세지를 남긴다
+				if(OnOffTcEdit(i, LOCK, DEPILER) == 0) return;	// 거부되면 OnOffTcEdit의 메세지를 남긴다
 				log.EventMsg(btn_IL_Sca.Text + " 핸드스카핑장 인터락 설정 요청되었습니다");
 				msgSet(Common.EventMsg1,"L");
 				return;
 			}
 			else	// 레일바깥이면 해제요청 
 			{
-				if(OnOffTcEdit(i, 2, 1) == 0) return;	// 거부되면 OnOffTcEdit의 메세지를 남긴다
+				if(OnOffTcEdit(i, UNLOCK, DEPILER) == 0) return;	// 거부되면 OnOffTcEdit의 메세지를 남긴다
 				log.EventMsg(btn_IL_Sca.Text + " 핸드스카핑장 인터락 해제 요청되었습니다");
 				msgSet(Common.EventMsg1,"L");
 				return;
@@ -643,7 +643,7 @@ namespace CLTS
 		/// </summary>
 		public int OnOffTcEdit(int index, int req_gbn, int pilCheck )
 		{
-			if( pilCheck == 0 || pilCheck == 1) 
+			if( pilCheck == PILER || pilCheck == DEPILER) 
 			{
 				onoff.strHeader = Common.strSndHeader8;							// 인터락 HEADER
 			} 
@@ -660,7 +660,7 @@ namespace CLTS
 			onoff.IL_EQP_CD = initIn.IL_EQP_CD[index];			// 인터락 대상설비코드
 			// LOCK_CODE is derived here from req_gbn (1 is L, otherwise R), so it replaces
 			// whatever the caller set beforehand.
-			if(req_gbn == 1)
+			if(req_gbn == LOCK)
 			{
 				onoff.LOCK_CODE = "L";
 			}
@@ -669,10 +669,10 @@ namespace CLTS
 				onoff.LOCK_CODE = "R";
 			}
 
-			if(mach_gbn == 0)
+			if(mach_gbn == PILER)
 			{//파일러크레인
 
-				if(req_gbn == 1)
+				if(req_gbn == LOCK)
 				{
 					msgSet(initIn.IL_EQP_CD[index] + " 파일러 인터락설정 요청하였습니다","L");
 				}
@@ -681,10 +681,10 @@ namespace CLTS
 					msgSet(initIn.IL_EQP_CD[index] + " 파일러 인터락해제 요청하였습니다","L");
 				}
 			}
-			else if(mach_gbn == 1)
+			else if(mach_gbn == DEPILER)
 			{//지게차
 
-				if(req_gbn == 1)
+				if(req_gbn == LOCK)
 				{
 					msgSet(initIn.IL_EQP_CD[index] + " 디파일러 인터락설정 요청하였습니다","L");
 				}

@@ -241,8 +241,8 @@ namespace CLTS
             int nMachineCheckNum = SeekMachineZone(strPUPos); //PU  
 
             // nZoneCheck starts at 0, so the zone scan below always runs.
-            int nZoneCheck = 0; 
-            if (nZoneCheck != 1)
+            int nZoneCheck = ZONE_OUT; 
+            if (nZoneCheck != ZONE_IN)
             {
                     for (int i = 0; i < m_nYardZoneCount; i++)
                     {
@@ -275,7 +275,7 @@ namespace CLTS
                                 }
 
                                 
-                                nZoneCheck = 1;
+                                nZoneCheck = ZONE_IN;
                                 nMachineCheckNum = i;
 
 
@@ -311,7 +311,7 @@ namespace CLTS
                                 Common.strPlcCD3 = "1";
                                 Common.strPlcCD4 = "0";
                                 Common.strPlcCD5 = "0";
-                                nZoneCheck = 1;
+                                nZoneCheck = ZONE_IN;
                                 nMachineCheckNum = i;
 
                                 Common.strPlcCDPlace = "감속구간";
@@ -333,7 +333,7 @@ namespace CLTS
                                 Common.strPlcCD3 = "0";
                                 Common.strPlcCD4 = "0";
                                 Common.strPlcCD5 = "0";
-                                nZoneCheck = 1;
+                                nZoneCheck = ZONE_IN;
                                 nMachineCheckNum = i;
 
                                 Common.strPlcCDPlace = "감속구간";
@@ -371,7 +371,7 @@ namespace CLTS
             // While in a zone, the voice alarm plays when the counter is 0. The counter then runs
             // up to 5 and resets, so the alarm repeats every fifth call for as long as the crane
             // stays in the zone.
-            if (nZoneCheck == 1)
+            if (nZoneCheck == ZONE_IN)
             {
                 if(strCheckPos.Substring(2, 2) == "PU")
                 {
@@ -382,7 +382,7 @@ namespace CLTS
                         Common.strPlcCD1 = "0";
                         if (intAlarmCount == 0)
                         {
-                            vs.VoiceOutPut(CONSTKEYCNT);
+                            vs.VoiceOutPut(12);
                         }
                         intAlarmCount++;
 
@@ -410,7 +410,7 @@ namespace CLTS
 
                     if (intAlarmCount == 0)
                     {
-                        vs.VoiceOutPut(CONSTKEYCNT);
+                        vs.VoiceOutPut(12);
                     }
                     intAlarmCount++;
 
@@ -501,15 +501,15 @@ namespace CLTS
                 && Common.intDY > System.Convert.ToInt32(initIn.FORWARD_CRD_START[nMachineCheckNum]) - System.Convert.ToInt32(initIn.FORWARD_CRD_OFFSET[nMachineCheckNum])
                 && Common.intDY < System.Convert.ToInt32(initIn.FORWARD_CRD_END[nMachineCheckNum]) + System.Convert.ToInt32(initIn.FORWARD_CRD_OFFSET[nMachineCheckNum]))
             {
-                nZoneCheck = 1;
+                nZoneCheck = ZONE_IN;
             }
             else
             {
-                nZoneCheck = 0;
+                nZoneCheck = ZONE_OUT;
             }
             
 
-            if (nZoneCheck == 1)
+            if (nZoneCheck == ZONE_IN)
             {
                 //기존 경보 메세지 2->1로 변경.
                 if (initIn.IL_STATUS[nMachineCheckNum] != "L")
@@ -518,7 +518,7 @@ namespace CLTS
                     // OnOffTcEdit returns 1, so failed sends are retried on later calls.
                     if (intILSendIncount[nMachineCheckNum] < 3)
                     {
-                        nCallState = OnOffTcEdit(nMachineCheckNum, 1, m_nIR_gbn);
+                        nCallState = OnOffTcEdit(nMachineCheckNum, LOCK, m_nIR_gbn);
                     }
                     
                     if (nCallState == 1)
@@ -541,7 +541,7 @@ namespace CLTS
                 {
                     if (intILSendOutcount[nMachineCheckNum] < 3)
                     {
-                        nCallState = OnOffTcEdit(nMachineCheckNum, 2, m_nIR_gbn);
+                        nCallState = OnOffTcEdit(nMachineCheckNum, UNLOCK, m_nIR_gbn);
                     }
                     if (nCallState == 1)
                     {
@@ -831,11 +831,11 @@ namespace CLTS
                 if (intDzPort != 0 && Common.bDzStat)
                 {
                     //  (STX)│ 01│ 00│ 00│ 10│ 1C│ 00│ 00│ 20│ 00│ 00│ 1 (ETX)│ B
-                    DzSend("\x0002" + "01" + "00" + "00" + "10" + "1C" + "00" + "00" + "20" + "00" + "00" + "1" + "\x0003" + "B");
+                    DzSend(STX + "01" + "00" + "00" + "10" + "1C" + "00" + "00" + "20" + "00" + "00" + "1" + ETX + "B");
                 }
                 if (intDzPort2 != 0 && Common.bDzStat2)
                 {
-                    DzSend2("\x0002" + "01" + "00" + "00" + "10" + "1C" + "00" + "00" + "20" + "00" + "00" + "1" + "\x0003" + "B");
+                    DzSend2(STX + "01" + "00" + "00" + "10" + "1C" + "00" + "00" + "20" + "00" + "00" + "1" + ETX + "B");
                 }
 
                 // With the server link down, the target display, automatic tong control and

@@ -747,7 +747,7 @@ namespace CLTS
                 }
                 // SeekMachineZone has set mach_gbn: the de-piler (1) has the car label, the piler
                 // the pick label.
-                Label lblIL = (mach_gbn == 1) ? lbl_IL_Car : lbl_IL_Pick;
+                Label lblIL = (mach_gbn == DEPILER) ? lbl_IL_Car : lbl_IL_Pick;
                 if (stat.strLOCK_CODE == "L")//파일러 크레인 통제 설정
                 {
                     // Only "Y" updates the label and plays a voice prompt. "N" only reports that
