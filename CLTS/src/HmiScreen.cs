@@ -1242,27 +1242,27 @@ namespace CLTS
 
         /// <summary>
         /// 채널 1번 라디오용 데이터 소켓
-        /// Step 1. HMI 에서 LASER 장비의 RESPONSE 수신을 위해 TCP/IP를 생성
+        /// HMI 에서 LASER 장비의 RESPONSE 수신을 위해 TCP/IP를 생성
         /// </summary>
         public DxPort GxSs = new DxPort();
         /// <summary>
         /// 채널 2번 라디오용 데이터 소켓
-        ///  Step 1. HMI 에서 LASER 장비의 RESPONSE 수신을 위해 TCP/IP를 생성
+        /// HMI 에서 LASER 장비의 RESPONSE 수신을 위해 TCP/IP를 생성
         /// </summary>
         public DyPort GySs = new DyPort();
         /// <summary>
         /// 채널 3번 라디오용 데이터 소켓
-        /// Step 1. HMI 에서 LASER 장비의 RESPONSE 수신을 위해 TCP/IP를 생성
+        /// HMI 에서 LASER 장비의 RESPONSE 수신을 위해 TCP/IP를 생성
         /// </summary>
         public DzPort GzSs = new DzPort();
         /// <summary>
         /// 채널 2번 라디오용 데이터 소켓 TWIN
-        /// Step 1. HMI 에서 LASER 장비의 RESPONSE 수신을 위해 TCP/IP를 생성
+        /// HMI 에서 LASER 장비의 RESPONSE 수신을 위해 TCP/IP를 생성
         /// </summary>
         public DyPort2 GySs2 = new DyPort2();
         /// <summary>
         /// 채널 4번 라디오용 데이터 소켓 DZ2
-        /// Step 1. HMI 에서 LASER 장비의 RESPONSE 수신을 위해 TCP/IP를 생성
+        /// HMI 에서 LASER 장비의 RESPONSE 수신을 위해 TCP/IP를 생성
         /// </summary>
         public DzPort2 GzSs2 = new DzPort2();
         /// <summary>
@@ -1271,12 +1271,12 @@ namespace CLTS
         public LoadCellPort Glss = new LoadCellPort();
         /// <summary>
         /// 판 야적장(중앙)데이터 소켓
-        /// Step 1. HMI 에서 SERVER 장비의 TCP/IP 소켓 생성
+        /// HMI 에서 SERVER 장비의 TCP/IP 소켓 생성
         /// </summary>
         public IChatPeer SerSs = new TcpYard();
         /// <summary>
         /// 판 야적장(중앙)데이터 높이연동
-        /// Step 1. PCL  Height 송/수신을 위한 TCP/IP 소켓 생성
+        /// PCL  Height 송/수신을 위한 TCP/IP 소켓 생성
         /// </summary>
         public IChatPeer PlcSs = new PlcPort();
         /// <summary>
@@ -1293,9 +1293,8 @@ namespace CLTS
             // InitializeComponent must run before the event handlers are added, because the
             // handlers update controls that it creates.
             InitializeComponent();
-            // Start  Step 2. TCP/IP 데이터 수신 delegate 선언(TcpRecv 메서드)
+            // TCP/IP 데이터 수신 delegate 선언(TcpRecv 메서드)
             EventTrans.transTcpHmi += new TransEventHandler(TcpRecv);
-            // End  Step 2. TCP/IP 데이터 수신 delegate 선언(TcpRecv 메서드)
             // 1번라디오 이벤트 관련 선언
             EventTrans.transDxHmi += new TransEventHandler(DxRecv);
             // 5번 데이터 수신 delegate 선언(PlcRecv 메서드)
@@ -1334,35 +1333,30 @@ namespace CLTS
                 //# 상단 Text
                 this.Text = "후판제품 차상국 Ver121217";
 
-                #region Step 4. 장비 초기정보 요구
-                #region method versionup 줄수 == 483 line
+                #region 장비 초기정보 요구
                 //# 초기정보 1번 패킷 설정(80 byte)
                 Req_Init_Info();
-                #endregion
                 #endregion 
-                #region Step 3. SERVER TCP/IP 통신연결
-                #region method versionup 줄수 == 484 line
+                #region SERVER TCP/IP 통신연결
                 //# SERVER TCP/IP 통신연결
                 SerSs.Start(strServerIP, intServerPort);
                 #endregion
-                #endregion
-                #region Step 5. DX_LASER TCP/IP 통신연결
+                #region DX_LASER TCP/IP 통신연결
                 //# DX_LASER TCP/IP 통신연결
                 GxSs.Start(strGateWayIP, intDxPort);
                 #endregion
-                #region Step 6. DY_LASER TCP/IP 통신연결
+                #region DY_LASER TCP/IP 통신연결
                 //# DY_LASER TCP/IP 통신연결
                 GySs.Start(strGateWayIP, intDyPort);
                 #endregion
-                #region Step 7. DZ_LASER TCP/IP 통신연결
-                //# method versionup 줄수 == 715 line
+                #region DZ_LASER TCP/IP 통신연결
                 if (intDzPort != 0)
                 {
                     //# DZ_LASER TCP/IP 통신연결
                     GzSs.Start(strGateWayIP, intDzPort);
                 }
                 #endregion
-                #region Step 8. DY_LASER TCP/IP 통신연결 연결
+                #region DY_LASER TCP/IP 통신연결 연결
                 // Port 0 means no second DY gauge is fitted; its button is kept but shown grey as
                 // SPARE.
                 if (intDyPort2 != 0)
@@ -1376,7 +1370,7 @@ namespace CLTS
                     btnDYLASER_INFO2.BackColor = Color.LightGray;
                 }
                 #endregion
-                #region Step 9. DZ 메지버 TCP/IP 통신연결 연결
+                #region DZ 메지버 TCP/IP 통신연결 연결
                 // With no second DZ gauge the button is disabled as well as greyed, unlike the DY2
                 // spare button.
                 if (intDzPort2 != 0)
@@ -1391,7 +1385,7 @@ namespace CLTS
                     btnDZLASER_INFO2.Enabled = false;
                 }
                 #endregion
-                #region Step 10. Load Cell TCP/IP 통신 연결
+                #region Load Cell TCP/IP 통신 연결
                 // Port 0 skips the load cell connection without changing the display.
                 if (intLoadCellPort != 0)
                 {
@@ -1399,14 +1393,14 @@ namespace CLTS
                     Glss.Start(strGateWayIP, intLoadCellPort);
                 }
                 #endregion
-                #region Step 11. CEMENT 상부 TACT PLC TCP/IP 통신 연결
-                //# CEMENT 상부 TACT PLC TCP/IP 통신 연결method versionup 줄수 == 805 line
+                #region CEMENT 상부 TACT PLC TCP/IP 통신 연결
+                //# CEMENT 상부 TACT PLC TCP/IP 통신 연결
                 if (initIn.GW_HEIGHT_PLC == "1")
                 {
                     PlcSs.Start(strPlcIP, intPlcPort);
                 }
                 #endregion
-                #region Step 12. 상부 충돌방지 PLC TCP/IP 통신 연결
+                #region 상부 충돌방지 PLC TCP/IP 통신 연결
                 //# 상부 충돌방지 PLC TCP/IP 통신 연결
                 if (intPlcCDPort != 0)
                 {
@@ -1423,10 +1417,8 @@ namespace CLTS
                 }
                 #endregion
 
-                #region versionup 줄수 == 740 line
                 //# 프로그램 시작 로그 저장
                 log.LogWrite(TASK, this.Text + "프로그램 시작");
-                #endregion
 
                 //# 크레인 번호 전역변수에 설정
                 Common.strCraneNo = initIn.CR_NAME;
@@ -1439,10 +1431,8 @@ namespace CLTS
                 intVision = 225;
 
                 #region Display 생성 및 초기화 설정
-                #region method versionup 줄수 == 520 line
                 //# Display ControlCreate
                 ControlCreate();
-                #endregion
                 //# Data 초기화
                 Initialize();
 
@@ -1466,15 +1456,13 @@ namespace CLTS
                 crDisp = new CraneDisp(pnlCrane, imageList2);
                 #endregion
 
-                #region Step 13. 현재 HMI 상태 요구
-                #region method versionup 줄수 == 954 , 956 line
+                #region 현재 HMI 상태 요구
                 // This status request goes out after SerSs.Start; if the connection is not up yet,
                 // it depends on TcpSend whether the request is lost.
                 request.TcClear();
                 // Argument 5 selects which kind of request JisiTcEdit builds.
                 JisiTcEdit(5);
                 TcpSend(request.TcEdit());
-                #endregion
                 #endregion
 
                 #region Display Timer 설정
@@ -1511,7 +1499,7 @@ namespace CLTS
         /// </summary>
         private void Initialize()
         {
-            #region Step 14. 서버수신/송신 테이블 Clear
+            #region 서버수신/송신 테이블 Clear
             // Received structures are cleared first, then send buffers, then DataClear, which
             // resets the display data built from them.
             jisi.TcClear();
@@ -1519,7 +1507,7 @@ namespace CLTS
             info.TcClear();
             stat.TcClear();
             #endregion
-            #region Step 15. 서버송신 테이블 Clear
+            #region 서버송신 테이블 Clear
             pick.TcClear();
             put.TcClear();
             request.TcClear();
@@ -1531,9 +1519,7 @@ namespace CLTS
             auto.TcClear();
             trouble.TcClear();
             #endregion
-            #region versionup 줄수 == 563 line
             DataClear();
-            #endregion
         }
         #endregion
 
@@ -1547,7 +1533,7 @@ namespace CLTS
         {
             try
             {
-                #region Step 17. Close System Connection Session
+                #region Close System Connection Session
                 // The server socket is closed first; each SocketClose catches its own errors.
                 SerSs.SocketClose();  //서버 통신 종료
                 GxSs.SocketClose();   //DX LASER 통신종료
@@ -1718,10 +1704,8 @@ namespace CLTS
                             // cancelled order.
                             if (jisi.strSystem == "D")
                             {
-                                #region versionup 줄수 == 2807 line
                                 Common.strJobState = "wait";
                                 DataClear();
-                                #endregion
                                 #region COMMENT
                                 msgSet("요청(수신)받은 작업이 취소 되었습니다", "S");
                                 #endregion
@@ -1806,9 +1790,7 @@ namespace CLTS
                                         #region 전역변수 Common.strJobState = "wait" 로 설정
                                         Common.strJobState = "wait";
                                         #endregion
-                                        #region versionup 줄수 == 3077 line
                                         DataClear();
-                                        #endregion
                                         #region COMMENT
                                         msgSet("권하 작업완료 수신 받았습니다", "S");
                                         #endregion
@@ -1822,9 +1804,7 @@ namespace CLTS
                                         #region 전역변수 Common.strJobState = "wait" 로 설정
                                         Common.strJobState = "wait";
                                         #endregion
-                                        #region versionup 줄수 == 3102 line
                                         DataClear();
-                                        #endregion
                                         #region COMMENT
                                         msgSet("작업정보 대기 수신 받았습니다", "S");
                                         #endregion
@@ -1971,10 +1951,8 @@ namespace CLTS
                                             {
                                                 if (info.strRESULT_CD == "0000")
                                                 {
-                                                    #region versionup 줄수 == 3322 line
                                                     Common.strJobState = "wait";
                                                     DataClear();
-                                                    #endregion
                                                     #region COMMENT
                                                     msgSet("권하실적 처리 정상처리 되었습니다", "S");
                                                     #endregion
@@ -2008,9 +1986,7 @@ namespace CLTS
                                                 #region 전역변수 Common.strJobState = "wait" 로 설정
                                                 Common.strJobState = "wait";
                                                 #endregion
-                                                #region versionup 줄수 == 3254 line
                                                 DataClear();
-                                                #endregion
                                                 #region COMMENT
                                                 msgSet("강제 권하실적 처리 정상처리 되었습니다", "S");
                                                 #endregion
@@ -2030,7 +2006,6 @@ namespace CLTS
                                             break;
                                         case "R":   //### 고장복구
                                             {
-                                                #region versionup 줄수 == 3279 line
                                                 // "R" toggles the fault state: if it is already "R"
                                                 // it goes to "B" and the job is cleared; otherwise
                                                 // it becomes "R". Two "R" results in a row therefore
@@ -2047,12 +2022,10 @@ namespace CLTS
                                                     Common.strFault = "R";
                                                     msgSet("크레인 고장복구 처리 되었습니다", "S");
                                                 }
-                                                #endregion
                                             }
                                             break;
                                         case "M":   //### 운전모드변경
                                             {
-                                                #region versionup 줄수 == 3303 line
                                                 // "M" toggles between on-line "1" and off-line "2";
                                                 // only going off-line clears the job, because an
                                                 // off-line crane cannot keep a server job.
@@ -2068,7 +2041,6 @@ namespace CLTS
                                                     Common.strMode = "1";
                                                     msgSet("ON-LINE 변경 처리 되었습니다", "S");
                                                 }
-                                                #endregion
                                             }
                                             break;
                                         case "J":   //### 작업정보대기
@@ -2080,9 +2052,7 @@ namespace CLTS
                                                     #region 전역변수 Common.strJobState = "wait" 로 설정
                                                     Common.strJobState = "wait";
                                                     #endregion
-                                                    #region versionup 줄수 == 3332 line
                                                     DataClear();
-                                                    #endregion
                                                     #region COMMENT
                                                     msgSet("크레인 작업정보 대기상태로 변경 되었습니다", "S");
                                                     #endregion
