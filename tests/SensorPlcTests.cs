@@ -240,8 +240,9 @@ public class SensorPlcTests
     [Fact]
     public void StoppedLinksStayClosedAndStartAgain()
     {
-        var links = new[] { Tuple.Create("GxSs", screen.Dx), Tuple.Create("GzSs", screen.Dz), Tuple.Create("GzSs2", screen.Dz2),
-            Tuple.Create("Glss", screen.LoadCell), Tuple.Create("PlcSs", screen.Plc), Tuple.Create("SerSs", screen.Yard) };
+        var links = new[] { Tuple.Create("GxSs", screen.Dx), Tuple.Create("GySs", screen.Dy), Tuple.Create("GySs2", screen.Dy2),
+            Tuple.Create("GzSs", screen.Dz), Tuple.Create("GzSs2", screen.Dz2), Tuple.Create("Glss", screen.LoadCell),
+            Tuple.Create("PlcSs", screen.Plc), Tuple.Create("PlcCDSs", screen.PlcCD), Tuple.Create("SerSs", screen.Yard) };
         Func<string, string, object[], object> call = (field, method, args) =>
         {
             object port = screen.Get<object>(field);
@@ -256,7 +257,7 @@ public class SensorPlcTests
             link.Item2.Drop();
             try { Assert.NotNull(link.Item2.Stream); } catch (Exception e) { throw new Exception(link.Item1 + ": " + e.Message); }
         }
-        Screen.WaitFor(() => Common.bTcpStat && Common.bSbPlcStat && Common.bLoadStat, "links up");
+        Screen.WaitFor(() => Common.bTcpStat && Common.bSbPlcStat && Common.bCDPlcStat && Common.bLoadStat, "links up");
     }
 
     [Fact]

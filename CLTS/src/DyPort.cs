@@ -20,6 +20,7 @@ namespace CLTS
         private Thread m_Th;
         bool m_isRunning = false;
         bool m_Connecting = false;
+        bool m_isStopped = false;
 
         string m_ServerIP;
         int m_ServerPort;
@@ -39,6 +40,7 @@ namespace CLTS
                 if (m_isRunning) return false;
                 m_ServerIP = IPAddr;
                 m_ServerPort = PortNo;
+                m_isStopped = false;
                 m_Th = new Thread(new ThreadStart(this.SocketConn));
                 m_Th.IsBackground = true;
                 m_Th.Start();
@@ -51,6 +53,31 @@ namespace CLTS
                 log.LogErrorWrite(TASK, strLogMsg);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Closes the socket, then aborts the connect thread. The return value reports whether
+        /// Start had set m_isRunning, not whether anything was closed.
+        /// After Stop the reader does not reconnect, and Start can run again.
+        /// </summary>
+        public bool Stop()
+        {
+            m_isStopped = true;
+            if (socket != null)
+            {
+                socket.Close();
+            }
+
+            if (m_Th != null)
+            {
+                m_Th.Abort();
+                m_Th = null;
+            }
+            m_Connecting = false;
+
+            if (m_isRunning == false) return false;
+            m_isRunning = false;
+            return true;
         }
 
         /// <summary>
@@ -84,15 +111,15 @@ namespace CLTS
         /// <summary>
         /// Retries the connect once per second until it succeeds, then starts one reader thread and
         /// exits. The m_Connecting flag keeps a second concurrent caller from opening another
-        /// socket.
+        /// socket; after Stop it does not connect.
         /// </summary>
         public void SocketConn()
         {
-            if (m_Connecting) return;
+            if (m_Connecting || m_isStopped) return;
 
             m_Connecting = true;
 
-            while (true)
+            while (!m_isStopped)
             {
                 try
                 {

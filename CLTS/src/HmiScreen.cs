@@ -1534,29 +1534,19 @@ namespace CLTS
             try
             {
                 #region Close System Connection Session
-                // The server socket is closed first; each SocketClose catches its own errors.
-                SerSs.SocketClose();  //서버 통신 종료
-                GxSs.SocketClose();   //DX LASER 통신종료
-                GySs.SocketClose();   //DY LASER 통신종료
-                // DZ, height-PLC and collision-PLC sockets are closed only when their Common
-                // status flags show a connection; DY2, DZ2 and the load cell when Load opened them.
-                if (Common.bDzStat)
-                {
-                    GzSs.SocketClose();   //DZ LASER 통신종료
-                }
-                if (intDyPort2 != 0) GySs2.SocketClose();         //DY2 LASER 통신종료
-                if (intDzPort2 != 0) GzSs2.SocketClose();         //DZ2 LASER 통신종료
-                if (intLoadCellPort != 0) Glss.SocketClose();     //Load Cell 통신종료
+                // The server link is stopped first; a stopped link does not reconnect.
+                SerSs.Stop();  //서버 통신 종료
+                GxSs.Stop();   //DX LASER 통신종료
+                GySs.Stop();   //DY LASER 통신종료
+                // Every link is stopped, up or retrying; DY2, DZ2 and the load cell when Load opened them.
+                GzSs.Stop();   //DZ LASER 통신종료
+                if (intDyPort2 != 0) GySs2.Stop();         //DY2 LASER 통신종료
+                if (intDzPort2 != 0) GzSs2.Stop();         //DZ2 LASER 통신종료
+                if (intLoadCellPort != 0) Glss.Stop();     //Load Cell 통신종료
                 //# PLC 통신종료
-                if (Common.bSbPlcStat)
-                {
-                    PlcSs.SocketClose();
-                }
+                PlcSs.Stop();
                 //# 충돌방지 PLC 통신 종료
-                if (Common.bCDPlcStat)
-                {
-                    PlcCDSs.SocketClose();
-                }
+                PlcCDSs.Stop();
                 #endregion
             }
             catch (Exception ex)

@@ -7,5 +7,6 @@ namespace CLTS
     {
         bool Start(string IPAddr, int PortNo);
         bool SocketClose();
+        bool Stop();
     }
 }

@@ -20,6 +20,7 @@ namespace CLTS
 
         bool m_isRunning = false;
         bool m_Connecting = false;
+        bool m_isStopped = false;
 
         private Thread m_Th;
         TcpClient m_Tcpc;
@@ -37,8 +38,7 @@ namespace CLTS
         }
 
         /// <summary>
-        /// Returns false if already running; only one Start takes effect for the life of the
-        /// object, as in PlcPort.
+        /// Returns false if already running; as in PlcPort, Start runs again only after Stop.
         /// </summary>
         public bool Start(string IPAddr, int PortNo)
         {
@@ -47,6 +47,7 @@ namespace CLTS
                 if (m_isRunning) return false;
                 m_ServerIP = IPAddr;
                 m_ServerPort = PortNo;
+                m_isStopped = false;
                 m_Th = new Thread(new ThreadStart(this.SocketConn));
                 m_Th.IsBackground = true;
                 m_Th.Start();
@@ -59,6 +60,36 @@ namespace CLTS
                 log.LogErrorWrite(TASK, strLogMsg);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Closes the stream before the client and aborts the connect thread; the result only
+        /// reflects m_isRunning. The receive thread does not reconnect after Stop.
+        /// </summary>
+        public bool Stop()
+        {
+            m_isStopped = true;
+            if (m_Stream != null)
+            {
+                m_Stream.Close();
+                m_Stream = null;
+            }
+            if (m_Tcpc != null)
+            {
+                m_Tcpc.Close();
+                m_Tcpc = null;
+            }
+
+            if (m_Th != null)
+            {
+                m_Th.Abort();
+                m_Th = null;
+            }
+            m_Connecting = false;
+
+            if (m_isRunning == false) return false;
+            m_isRunning = false;
+            return true;
         }
 
         /// <summary>
@@ -97,17 +128,17 @@ namespace CLTS
         /// <summary>
         /// Retries every second with a new TcpClient per attempt, then starts one reader thread. A
         /// write failure and a read failure together connect once (the check and the set are one
-        /// step, and a link already made is kept).
+        /// step, and a link already made is kept); after Stop nothing connects.
         /// </summary>
         public void SocketConn()
         {
             lock (this)
             {
-                if (m_Connecting || m_Stream != null) return;
+                if (m_Connecting || m_isStopped || m_Stream != null) return;
                 m_Connecting = true;
             }
 
-            while (true)
+            while (!m_isStopped)
             {
                 try
                 {
